@@ -1,0 +1,19 @@
+namespace GoogleMobileAds.Api
+{
+    /// <summary>
+    /// Interface for in-app purchasing result provider.
+    /// </summary>
+    public interface IInAppPurchaseResult
+    {
+        /// <summary>
+        /// Finishes the purchase.
+        /// </summary>
+        void FinishPurchase();
+
+        /// <summary>
+        /// Gets the product identifier.
+        /// </summary>
+        /// <value>The product identifier.</value>
+        string ProductId { get; }
+    }
+}
