@@ -46,7 +46,7 @@ public class CoinCollectScript : MonoBehaviour {
 		charcterList [2].gameObject.SetActive (false);
 		charcterList [0].GetComponent <Animator>().enabled =false;
 		charcterList [1].GetComponent <Animator>().enabled =false;
-		charcterList [0].GetComponent <Animator>().enabled =false;
+		charcterList [2].GetComponent <Animator>().enabled =false;
 
 	}
 	void Start () {
@@ -59,6 +59,7 @@ public class CoinCollectScript : MonoBehaviour {
 /// </summary>
 public void MiniGameStart(){
 	ResetPerformer ();
+	restMiniGame ();
 
 	if(gamemangerInstance.playerMangerInstance.gender=="Male"){
 			charcterList[0].gameObject.SetActive(true);

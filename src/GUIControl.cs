@@ -520,7 +520,7 @@ public class GUIControl : MonoBehaviour
 			break;
 		case "Button_LakeFest":
 			if (playerMangerInstance.fans_total>10000) {
-				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.LF.ToString(),5,"LakeFes")) {
+				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.LF.ToString(),5,"LakeFest")) {
 
 					Vector3 go=gameMangerInstance.busksGUiUpdateDetails.busksListToplay[12].transform.position;
 					DollarMove(go,2,EnumScript.BuskingPlace.LakeFest);
@@ -1550,6 +1550,7 @@ public class GUIControl : MonoBehaviour
 		foreach (var item in gameMangerInstance.travelScreenPanel) {
 			item.SetActive(false);
 		}
+		gameMangerInstance.pro14_bonus1_ScreenPanel.SetActive (true);
 		gameMangerInstance.pro14_bonusGuiDetails.GUIUpdate();
 	}
 	void Button_travel_Method()

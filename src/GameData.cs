@@ -2,9 +2,6 @@ using System;
 
 using UnityEngine;
 using UnityEngine.UI;  //To use UI Elements.
-using UnityEngine.Events;//To invoke events
-using Vectrosity;
-using UnityStandardAssets.Utility;
 
 #region Data Model
 /// <summary>

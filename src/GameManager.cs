@@ -1142,7 +1142,7 @@ public class GameManager : MonoBehaviour
 		case 3:
 			if(isMusicReleased)
 			{
-				pitfall_guidetails.pitfall_heading.text="radio won't playlist your record.";
+				pitfall_guidetails.pitfall_heading.text="radio won't playlist your record";
 				pitfall_guidetails.pitfall_results.text="lose 10% money and fans";
 				/*calamity screen base image to cover all screen*/
 				go_bgActivity.GetComponent<Renderer>().enabled = true;
@@ -1193,7 +1193,7 @@ public class GameManager : MonoBehaviour
 			}
 			break;
 		case 10:
-			pitfall_guidetails.pitfall_heading.text="Someone stole some of your takings for the day'";
+			pitfall_guidetails.pitfall_heading.text="Someone stole some of your takings for the day";
 			pitfall_guidetails.pitfall_results.text="-10% of money";
 			go_bgActivity.GetComponent<Renderer>().enabled = true;
 			go_bgActivity.sprite =  bg_pitfall_black;

@@ -1,5 +1,5 @@
 using UnityEngine;
-using EnumScript;
+using static EnumScript;
 
 /// <summary>
 /// Needed for JsonUtility, which serializes only public fields of [Serializable] classes.

@@ -1,6 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
-using EnumScript;
+using static EnumScript;
 using System;
 using System.IO;
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
-using EnumScript;
+using static EnumScript;
 
 public class ReheaseGUI : MonoBehaviour {
 	

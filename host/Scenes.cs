@@ -1,0 +1,133 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Builds the game's two scenes as Unity would load them: one object for each of the game's
+/// MonoBehaviour classes, and each public field wired as the scene holds it.
+/// </summary>
+public static class Scenes
+{
+	static readonly Type[] introClasses = { typeof(StartIntroMovie), typeof(introAmintion), typeof(StopIntroVie), typeof(GameIntro_done), typeof(Dont), typeof(sc_m), typeof(IntroScript) };
+	static readonly Type[] gameClasses = typeof(GameManager).Assembly.GetTypes()
+		.Where(t => t.IsSubclassOf(typeof(MonoBehaviour)) && !introClasses.Contains(t) && t != typeof(CoinMoveAnimation) && t != typeof(TencoinClick))
+		.Append(typeof(StopIntroVie)).OrderBy(t => t.Name).ToArray();
+
+	/// <summary>How many elements a list or array field holds: as many as the code indexes. Others hold none.</summary>
+	static readonly Dictionary<string, int> counts = new Dictionary<string, int>
+	{
+		["BusksGUI.busksListToplay"] = 33, ["GameManager.busksList_complete"] = 33, ["GameManager.gameScreenPanel"] = 1,
+		["GameManager.travelScreenPanel"] = 1, ["GameManager.travelsArea_buttonList"] = 15, ["GameManager.unlockBtn_TravelPlaces"] = 8,
+		["SfxManager.game_audioclip"] = 20, ["CoinCollectScript.progress_Sprite"] = 3, ["CoinCollectScript.pedal_Sprite"] = 3,
+		["CoinCollectScript.charcterList"] = 3, ["introAmintion.Image"] = 8, ["ObjectiveManager.objective_gameIcon"] = 14,
+		["ObjectiveManager.objective_TaskIcon"] = 14, ["ObjectiveManager.Artist_Image"] = 2, ["ObjectiveManager.Tip_ButtonImage"] = 23,
+		["ObjectiveManager.Tip_sprite"] = 2, ["ObjectiveManager.LockText"] = 14, ["HighScoreManager.text_scores"] = 5,
+		["AudienceCharcter_Manager.audienceCharcters"] = 5,
+	};
+
+	/// <summary>Panels and popups start hidden, the home screen shown, as in the scene.</summary>
+	static readonly Regex hidden = new Regex(@"(?i)panel|panal|popup|screen|^GameManager\.(pauseBtn|bg_black|audienceGameObject|error_validname|Unlock_Image|MeneyRainy_Par)$"
+		+ @"|^GUIControl\.(Dollar|Friend)_Image$|^CoinCollectScript\.(Prefab_coin|SoloPowerIcon|solopowerCoin|money_beg|coinPar|PowerTimeText|TimerClock)$"
+		+ @"|^ObjectiveManager\.coinRainPart$|^StartIntroMovie\.introParent$|^StopIntroVie\.loadingPOanel$|^AudienceCharcter_Manager\.(audienceCharcters\[|fansImage)");
+	static readonly Regex shown = new Regex(@"^GameManager\.(homeScreenpanel|charcterContainer_CommonPanel)$");
+
+	public static void Build(int level)
+	{
+		var instances = new Dictionary<Type, MonoBehaviour>();
+		foreach (var type in level == 0 ? introClasses : gameClasses)
+			instances[type] = (MonoBehaviour)new GameObject(type.Name).AddComponent(type);
+		foreach (var behaviour in instances.Values.ToList()) Wire(behaviour, instances);
+
+		if (level == 0)
+		{
+			var intro = Get<StartIntroMovie>(instances).introParent;
+			Get<introAmintion>(instances).transform.parent = intro.transform;
+			Get<GameIntro_done>(instances).transform.parent = intro.transform;
+			Get<StopIntroVie>(instances).introParent = intro;
+			return;
+		}
+		var game = Get<GameManager>(instances);
+		var coins = Get<CoinCollectScript>(instances);
+		var stopIntro = Get<StopIntroVie>(instances);
+		var audience = Get<AudienceCharcter_Manager>(instances);
+
+		// The Inspector values that the jobs read and the code leaves at 0.
+		game.minMoney_start = 100;
+		game.maxMoney_start = 300;
+		game.rehearseCost = 50;
+		game.releasemusicCost = 200;
+		game.networkCost = 100;
+		game.joinproCost = 150;
+		game.thirtyDayTotal = 30;
+		game.sixtyDayTotal = 60;
+		game.nintyDayTotal = 90;
+		game.unlimitedDayTotal = -1;
+		coins.slider.maxValue = 100;
+
+		// The relations that the code needs and no field names.
+		coins.transform.parent = game.MiniGame_Panel.transform;
+		coins.Prefab_coin.AddComponent<CoinMoveAnimation>();
+		coins.TimerClock.transform.parent = coins.transform;
+		coins.TimerClock.AddComponent<TencoinClick>();
+		stopIntro.introParent = game.intromoviePanel;
+		stopIntro.introanimator = game.intromovieAnimator;
+		foreach (var listener in audience.audienceCharcters) listener.transform.parent = game.audienceGameObject.transform;
+		for (int i = 0; i < game.travelsArea_buttonList.Count; i++)
+			game.travelsArea_buttonList[i].name = "Button_" + (EnumScript.TravelsArea)i;
+	}
+
+	static T Get<T>(Dictionary<Type, MonoBehaviour> instances) where T : MonoBehaviour { return (T)instances[typeof(T)]; }
+
+	/// <summary>
+	/// A field of one of the game's classes gets the scene's instance of it; an object, component,
+	/// sprite or clip gets a new one named Owner.field; lists and strings start empty as Unity
+	/// deserializes them.
+	/// </summary>
+	static void Wire(MonoBehaviour owner, Dictionary<Type, MonoBehaviour> instances)
+	{
+		string ownerName = owner.GetType().Name;
+		foreach (var field in owner.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
+		{
+			string name = ownerName + "." + field.Name;
+			Type type = field.FieldType;
+			if (type.IsSubclassOf(typeof(MonoBehaviour))) field.SetValue(owner, instances.GetValueOrDefault(type));
+			else if (type == typeof(string) && field.GetValue(owner) == null) field.SetValue(owner, "");
+			else if (type.IsArray)
+			{
+				var array = Array.CreateInstance(type.GetElementType(), counts.GetValueOrDefault(name));
+				for (int i = 0; i < array.Length; i++) array.SetValue(Make(type.GetElementType(), name + "[" + i + "]"), i);
+				field.SetValue(owner, array);
+			}
+			else if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+			{
+				var list = (IList)(field.GetValue(owner) ?? Activator.CreateInstance(type));
+				for (int i = 0; i < counts.GetValueOrDefault(name); i++) list.Add(Make(type.GetGenericArguments()[0], name + "[" + i + "]"));
+				field.SetValue(owner, list);
+			}
+			else if (Make(type, name) is object made) field.SetValue(owner, made);
+		}
+	}
+
+	static object Make(Type type, string name)
+	{
+		if (type == typeof(string)) return "";
+		if (type == typeof(Sprite) || type == typeof(AudioClip)) return Activator.CreateInstance(type, true) is UnityEngine.Object asset ? Named(asset, name) : null;
+		if (type != typeof(GameObject) && !type.IsSubclassOf(typeof(Component))) return null;
+		var go = new GameObject(name);
+		if (hidden.IsMatch(name) && !shown.IsMatch(name)) go.SetActive(false);
+		if (type == typeof(GameObject)) return go;
+		if (type == typeof(Transform)) return go.transform;
+		return go.AddComponent(type);
+	}
+
+	static UnityEngine.Object Named(UnityEngine.Object asset, string name)
+	{
+		asset.name = name;
+		return asset;
+	}
+}
