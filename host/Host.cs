@@ -26,6 +26,7 @@ public static class Host
 
 	static readonly Dictionary<GameObject, bool> shownBefore = new Dictionary<GameObject, bool>();
 	static readonly Dictionary<Text, string> textBefore = new Dictionary<Text, string>();
+	static readonly List<(string what, string line)> changed = new List<(string, string)>();
 
 	/// <summary>A new start of the game on the phone whose data folder this is: scene 0, the intro.</summary>
 	public static void Start(string dataFolder)
@@ -34,10 +35,12 @@ public static class Host
 		Player.Reset();
 		shownBefore.Clear();
 		textBefore.Clear();
+		changed.Clear();
 		Application.persistentDataPath = dataFolder;
 		Player.SceneBuilder = level => { Scenes.Build(level); Remember(); };
+		Player.Unloading = Compare;
 		Player.LoadScene(0);
-		Player.Frame(FrameStep);
+		Frame();
 	}
 
 	/// <summary>The scene's instance of one of the game's classes, or null.</summary>
@@ -56,7 +59,7 @@ public static class Host
 		{
 			if (command == "wait") Run(float.Parse(argument, CultureInfo.InvariantCulture));
 			else if (command == "type") Await<GameManager>().enteredCharcterName.text = argument;
-			else if (!command.Contains(".")) { Await<GUIControl>().Action_Button(command); Settle(); }
+			else if (!command.Contains(".")) Press(command);
 			else if (handlers.Contains(command)) { Handler(command, argument); Settle(); }
 			else Player.Report("no such handler: " + command);
 		}
@@ -79,21 +82,54 @@ public static class Host
 
 	public static void Run(float seconds)
 	{
-		for (float t = 0; t < seconds - FrameStep / 2; t += FrameStep) Player.Frame(FrameStep);
+		for (float t = 0; t < seconds - FrameStep / 2; t += FrameStep) Frame();
+	}
+
+	/// <summary>A frame, and what it changed on the screen.</summary>
+	static void Frame()
+	{
+		Player.Frame(FrameStep);
+		Compare();
 	}
 
 	/// <summary>Enough frames for what a tap started to finish: until nothing waits, and half a second more.</summary>
 	static void Settle()
 	{
-		for (float t = 0; Player.Busy && t < 15; t += FrameStep) Player.Frame(FrameStep);
+		for (float t = 0; Player.Busy && t < 15; t += FrameStep) Frame();
 		Run(0.5f);
 	}
 
 	/// <summary>A tap on what is not in this scene waits for the scene that has it, as a player waits for the menu.</summary>
 	static T Await<T>() where T : MonoBehaviour
 	{
-		for (float t = 0; Find<T>() == null && t < 30; t += FrameStep) Player.Frame(FrameStep);
+		if (Find<T>() != null) return Find<T>();
+		for (float t = 0; Find<T>() == null && t < 30; t += FrameStep) Frame();
+		Settle();
 		return Find<T>() ?? throw new InvalidOperationException(typeof(T).Name + " is not in this scene");
+	}
+
+	/// <summary>A button passes its name to Action_Button, unless it is not on the screen or is disabled.</summary>
+	static void Press(string name)
+	{
+		var gui = Await<GUIControl>();
+		var button = Button(name);
+		if (button != null && !button.activeInHierarchy) Player.Report(name + ": not on the screen");
+		else if (button != null && !button.GetComponent<Button>().interactable) Player.Report(name + ": disabled");
+		else
+		{
+			gui.Action_Button(name);
+			Settle();
+		}
+	}
+
+	/// <summary>The object of a button that the scene holds, found by the name it passes.</summary>
+	static GameObject Button(string name)
+	{
+		var objects = Player.Objects.ToList();
+		if (Scenes.buttons.TryGetValue(name, out var known)) return objects.FirstOrDefault(go => go.name == known.button);
+		if (Enum.TryParse(name.Replace("Button_", ""), out EnumScript.BuskingPlace place) && name == "Button_" + place)
+			return Find<GameManager>().busksList_complete[Find<BuskingListManager>().busksList_WithPrices.FindIndex(b => b.buskarea == place)];
+		return objects.FirstOrDefault(go => go.name == name);
 	}
 
 	static void Handler(string command, string argument)
@@ -101,7 +137,9 @@ public static class Host
 		string[] parts = command.Split('.');
 		var type = typeof(GameManager).Assembly.GetType(parts[0]);
 		var target = Player.Objects.SelectMany(go => go.GetComponentsInChildren<MonoBehaviour>()).FirstOrDefault(b => b.GetType() == type);
-		if (target == null || !target.gameObject.activeInHierarchy)
+		var button = command == "StopIntroVie.StopIntro" ? ((StopIntroVie)target)?.introParent
+			: command == "CoinCollectScript.SoloPowerTouch" ? ((CoinCollectScript)target)?.SoloPowerIcon : target?.gameObject;
+		if (button == null || !button.activeInHierarchy)
 		{
 			Player.Report(command + ": not on the screen");
 			return;
@@ -123,22 +161,30 @@ public static class Host
 	/// <summary>Objects shown and hidden, texts changed, and what the stand-ins did, since last asked.</summary>
 	static string Changes()
 	{
-		var lines = new List<string>();
+		Compare();
+		// What changed over and over (a timer, a score) is told once, as it ends.
+		var lines = changed.Where((c, i) => changed.Count(d => d.what == c.what) <= 2 || !changed.Skip(i + 1).Any(d => d.what == c.what))
+			.Select(c => "  " + c.line).ToList();
+		changed.Clear();
+		return string.Join(Environment.NewLine, lines);
+	}
+
+	static void Compare()
+	{
 		var objects = Player.Objects.ToList();
 		foreach (var go in shownBefore.Keys.Where(go => !objects.Contains(go)).ToList()) shownBefore.Remove(go);
 		foreach (var text in textBefore.Keys.Where(t => !objects.Contains(t.gameObject)).ToList()) textBefore.Remove(text);
 		foreach (var go in objects)
 		{
-			if (shownBefore.TryGetValue(go, out bool was) && was != go.activeSelf) lines.Add((go.activeSelf ? "shown  " : "hidden ") + go.name);
+			if (shownBefore.TryGetValue(go, out bool was) && was != go.activeSelf) changed.Add((go.name, (go.activeSelf ? "shown  " : "hidden ") + go.name));
 			shownBefore[go] = go.activeSelf;
 		}
 		foreach (var text in objects.SelectMany(go => go.GetComponentsInChildren<Text>()).Distinct())
 		{
-			if (textBefore.GetValueOrDefault(text, "") != text.text) lines.Add(text.name + ": " + text.text.Replace("\n", "\\n"));
+			if (textBefore.GetValueOrDefault(text, "") != text.text) changed.Add((text.name + ":", text.name + ": " + text.text.Replace("\n", "\\n")));
 			textBefore[text] = text.text;
 		}
-		lines.AddRange(Player.Reports.Select(r => "[" + r + "]"));
+		changed.AddRange(Player.Reports.Select(r => (r, "[" + r + "]")));
 		Player.Reports.Clear();
-		return string.Join(Environment.NewLine, lines.Select(l => "  " + l));
 	}
 }

@@ -33,8 +33,29 @@ public static class Scenes
 	/// <summary>Panels and popups start hidden, the home screen shown, as in the scene.</summary>
 	static readonly Regex hidden = new Regex(@"(?i)panel|panal|popup|screen|^GameManager\.(pauseBtn|bg_black|audienceGameObject|error_validname|Unlock_Image|MeneyRainy_Par)$"
 		+ @"|^GUIControl\.(Dollar|Friend)_Image$|^CoinCollectScript\.(Prefab_coin|SoloPowerIcon|solopowerCoin|money_beg|coinPar|PowerTimeText|TimerClock)$"
-		+ @"|^ObjectiveManager\.coinRainPart$|^StartIntroMovie\.introParent$|^StopIntroVie\.loadingPOanel$|^AudienceCharcter_Manager\.(audienceCharcters\[|fansImage)");
+		+ @"|^ObjectiveManager\.coinRainPart$|^StartIntroMovie\.introParent$|^introAmintion\.Image\[|^StopIntroVie\.loadingPOanel$|^AudienceCharcter_Manager\.(audienceCharcters\[|fansImage)");
 	static readonly Regex shown = new Regex(@"^GameManager\.(homeScreenpanel|charcterContainer_CommonPanel)$");
+
+	/// <summary>Buttons that sit on a panel, by the name they pass to Action_Button: the button's object and its panel.</summary>
+	public static readonly Dictionary<string, (string button, string panel)> buttons = new Dictionary<string, (string, string)>
+	{
+		["Button_ResumeGame"] = ("GameManager.btn_resume", "GameManager.homeScreenpanel"),
+		["Button_rehearse_now"] = ("ReheaseGUI.rehearseBtn", "GameManager.rehearse_screenPanels"),
+		["Button_releasemusic_now"] = ("ReleaseMusicGUI.releaseButton", "GameManager.releaseMusicScreenPanel"),
+		["Button_network_now"] = ("NetworkGUI.networkButton", "GameManager.networkScreenPanel"),
+		["Button_joinpro_now"] = ("ProGUI.button_proNow", "GameManager.proScreenPanels"),
+		["Button_party_now"] = ("PartyGUI.partyButton", "GameManager.partyScreenPanels"),
+		["Button_confirm_signdeal"] = ("SignDealGUI.confirmButton", "GameManager.signDeal_ScreenPanels"),
+		["Button_confirm_getmoney"] = ("GetMonetOptionGUI.confirmButton", "GameManager.getMoney_ScreenPanels"),
+		["Button_loan_paynow"] = ("LoanPaymentGUI.payButton", "GameManager.loanPaymentScreen_Panels"),
+		["Button_payBill_back"] = ("BillPaymentGUI.btn_back", "GameManager.billPaymentScreenPanels"),
+		["Button_payfine"] = ("GameManager.payBtn", "GameManager.buyPermit_Screenpanel"),
+		["Button_puchase"] = ("UpgradeGUI.upgradeButton", "GameManager.upgradePanel"),
+		["Button_gameover_submitScore"] = ("GameOver_CommonGUI.btn_submitScore", "GameManager.gameover_commonScreenPanels"),
+		["Pedal750_Button"] = ("ShopCartManager.Buy_shopButt", "GameManager.CartPanal_Panel"),
+		["PedalMaintenace_Button"] = ("ShopCartManager.Maintence_Button", "GameManager.CartPanal_Panel"),
+		["PedalUpgrate_Button"] = ("ShopCartManager.upgrate_shopButt", "GameManager.CartPanal_Panel"),
+	};
 
 	public static void Build(int level)
 	{
@@ -78,7 +99,13 @@ public static class Scenes
 		stopIntro.introanimator = game.intromovieAnimator;
 		foreach (var listener in audience.audienceCharcters) listener.transform.parent = game.audienceGameObject.transform;
 		for (int i = 0; i < game.travelsArea_buttonList.Count; i++)
+		{
 			game.travelsArea_buttonList[i].name = "Button_" + (EnumScript.TravelsArea)i;
+			game.travelsArea_buttonList[i].transform.parent = game.travelScreenPanel[0].transform;
+		}
+		foreach (var busk in game.busksList_complete) busk.transform.parent = game.gameScreenPanel[0].transform;
+		var objects = StandIn.Player.Objects.ToDictionary(go => go.name);
+		foreach (var (button, panel) in buttons.Values) objects[button].transform.parent = objects[panel].transform;
 	}
 
 	static T Get<T>(Dictionary<Type, MonoBehaviour> instances) where T : MonoBehaviour { return (T)instances[typeof(T)]; }
@@ -96,7 +123,7 @@ public static class Scenes
 			string name = ownerName + "." + field.Name;
 			Type type = field.FieldType;
 			if (type.IsSubclassOf(typeof(MonoBehaviour))) field.SetValue(owner, instances.GetValueOrDefault(type));
-			else if (type == typeof(string) && field.GetValue(owner) == null) field.SetValue(owner, "");
+			else if (type == typeof(string)) field.SetValue(owner, field.GetValue(owner) ?? "");
 			else if (type.IsArray)
 			{
 				var array = Array.CreateInstance(type.GetElementType(), counts.GetValueOrDefault(name));

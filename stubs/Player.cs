@@ -22,6 +22,8 @@ namespace StandIn
 
 		/// <summary>Builds the objects of a scene; set by the host.</summary>
 		public static Action<int> SceneBuilder;
+		/// <summary>Called before a scene's objects go, so the host can tell what they showed last.</summary>
+		public static Action Unloading;
 		public static int loadedLevel { get; private set; } = -1;
 		public static readonly List<string> Reports = new List<string>();
 		public static readonly List<string> Errors = new List<string>();
@@ -52,6 +54,7 @@ namespace StandIn
 
 		public static void LoadScene(int level)
 		{
+			Unloading?.Invoke();
 			foreach (var go in objects.ToList())
 				if (!Root(go).keepOnLoad) Destroy(go);
 			loadedLevel = level;
@@ -59,6 +62,7 @@ namespace StandIn
 			try { SceneBuilder(level); }
 			finally { loading = false; }
 			foreach (var go in objects.ToList()) if (go.transform.parent == null) Sync(go);
+			Report("scene " + level + " loaded");
 		}
 
 		internal static void RequestLoad(int level, AsyncOperation operation)
