@@ -92,9 +92,17 @@ public static class Host
 		Compare();
 	}
 
-	/// <summary>Enough frames for what a tap started to finish: until nothing waits, and half a second more.</summary>
+	/// <summary>
+	/// Enough frames for what a tap started to finish: until nothing waits, and half a second more.
+	/// In the mini-game the round's clock runs on: a tap is followed by a second and a half, long enough for a coin to fly to the score.
+	/// </summary>
 	static void Settle()
 	{
+		if (Find<GameManager>()?.isMiniGame == true)
+		{
+			Run(1.5f);
+			return;
+		}
 		for (float t = 0; Player.Busy && t < 15; t += FrameStep) Frame();
 		Run(0.5f);
 	}

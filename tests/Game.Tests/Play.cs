@@ -31,7 +31,14 @@ public abstract class Play : IDisposable
 
 	protected static GameManager Game { get { return Host.Find<GameManager>(); } }
 	protected static PlayerManager Player { get { return Host.Find<PlayerManager>(); } }
-	protected static GUIControl Gui { get { return Host.Find<GUIControl>(); } }
+	protected static PlayerGUI Hud { get { return Host.Find<PlayerGUI>(); } }
+	protected static System.Collections.Generic.List<Busks> Prices { get { return Host.Find<BuskingListManager>().busksList_WithPrices; } }
+
+	/// <summary>The intro plays to its end and the home screen shows.</summary>
+	protected static void Home() { Tap("wait 10"); }
+
+	/// <summary>On to the next day in an area, without the mini-game.</summary>
+	protected static string Travel(string area) { return Tap("Button_travel", "Button_NoMiniGame", area); }
 
 	/// <summary>A 30-day game as a new user starts it: mode, performer, name.</summary>
 	protected static string NewGame(string name = "Joe")
