@@ -30,9 +30,9 @@ public static class Scenes
 		["AudienceCharcter_Manager.audienceCharcters"] = 5,
 	};
 
-	/// <summary>Panels and popups start hidden, the home screen shown, as in the scene.</summary>
+	/// <summary>Panels and popups start hidden, the home screen shown, as in the scene; the busks of London (0 to 6) are on the game screen.</summary>
 	static readonly Regex hidden = new Regex(@"(?i)panel|panal|popup|screen|^GameManager\.(pauseBtn|bg_black|audienceGameObject|error_validname|Unlock_Image|MeneyRainy_Par)$"
-		+ @"|^GUIControl\.(Dollar|Friend)_Image$|^CoinCollectScript\.(Prefab_coin|SoloPowerIcon|solopowerCoin|money_beg|coinPar|PowerTimeText|TimerClock)$"
+		+ @"|^GUIControl\.(Dollar|Friend)_Image$|^GameManager\.busksList_complete\[([7-9]|[12]\d|3\d)\]|^CoinCollectScript\.charcterList\[|^CoinCollectScript\.(Prefab_coin|SoloPowerIcon|solopowerCoin|money_beg|coinPar|PowerTimeText|TimerClock)$"
 		+ @"|^ObjectiveManager\.coinRainPart$|^StartIntroMovie\.introParent$|^introAmintion\.Image\[|^StopIntroVie\.loadingPOanel$|^AudienceCharcter_Manager\.(audienceCharcters\[|fansImage)");
 	static readonly Regex shown = new Regex(@"^GameManager\.(homeScreenpanel|charcterContainer_CommonPanel)$");
 

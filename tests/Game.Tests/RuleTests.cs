@@ -19,7 +19,14 @@ public class RuleTests : Play
 		Assert.Equal(money, Player.remainingMoney);
 		Assert.False(Game.iPerformedBusksForADay);
 
+		Assert.Contains("[Button_LakeFest: not on the screen]", Tap("Button_LakeFest"));
+		BillingService.AnswerPaidForTest();
+		Player.remainingMoney = 1000;
+		Tap("Button_RemoveAds", "Button_puchase", "Button_close_upgrade");
+		Travel("Button_LosAngeles");
+		Tap("Button_Skip", "Button_ForgetBonus");
 		Player.fans_total = 20000;
+		money = Player.remainingMoney;
 		string lake = Tap("Button_LakeFest");
 		Assert.Contains("GameManager.UnlockVenueText: You've unlocked \\n LakeFest", lake);
 		Assert.Equal(money + Prices[12].buskingamount, Player.remainingMoney);
@@ -173,8 +180,9 @@ public class RuleTests : Play
 		Assert.Equal(Game.unlockSprite_dayMode, Game.unlockBtn_90Days.GetComponent<Image>().sprite);
 		Assert.Equal(Game.unlockSprite_travel, Game.unlockBtn_TravelPlaces[0].GetComponent<Image>().sprite);
 		Assert.DoesNotContain("interstitial", Tap("Button_watchads"));
-		Tap("Button_close_upgrade", "Button_Tokyo");
+		Tap("Button_close_upgrade", "Button_Tokyo", "Button_pause", "Button_ShopCart");
 		Assert.Equal(EnumScript.TravelsArea.Tokyo, Player.currentTravelsArea);
+		Assert.True(Shown(Host.Find<ShopCartManager>().Buy_shopButt.gameObject));
 
 		Restart();
 		Tap("Button_NewGame", "Button_90Days");
