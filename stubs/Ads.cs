@@ -8,9 +8,7 @@ namespace GoogleMobileAds.Api
 {
 	public class AdSize
 	{
-		public static readonly AdSize Banner = new AdSize(320, 50);
-		public readonly int width, height;
-		public AdSize(int width, int height) { this.width = width; this.height = height; }
+		public static readonly AdSize Banner = new AdSize();
 	}
 
 	public class AdRequest
@@ -23,19 +21,17 @@ namespace GoogleMobileAds.Api
 
 	public class BannerView
 	{
-		public bool isLoaded, isShown;
-
 		/// <summary>The position is one of the plugin's AdPosition values, which the game's files hold.</summary>
 		public BannerView(string adUnitId, AdSize adSize, Enum position) { }
 
-		public void LoadAd(AdRequest request) { isLoaded = isShown = true; Player.Report("ad: banner loaded and shown"); }
-		public void Show() { isShown = true; Player.Report("ad: banner shown"); }
-		public void Hide() { isShown = false; Player.Report("ad: banner hidden"); }
+		public void LoadAd(AdRequest request) { Player.Report("ad: banner loaded and shown"); }
+		public void Show() { Player.Report("ad: banner shown"); }
+		public void Hide() { Player.Report("ad: banner hidden"); }
 	}
 
 	public class InterstitialAd
 	{
-		public bool isLoaded;
+		bool isLoaded;
 		public InterstitialAd(string adUnitId) { }
 
 		public void LoadAd(AdRequest request) { isLoaded = true; }

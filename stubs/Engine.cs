@@ -24,7 +24,6 @@ namespace UnityEngine
 			((target as GameObject) ?? ((Component)target).gameObject).keepOnLoad = true;
 		}
 
-		public override string ToString() { return name; }
 	}
 
 	public sealed class GameObject : Object
@@ -100,9 +99,6 @@ namespace UnityEngine
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
-		public T GetComponentInParent<T>() where T : Component { return gameObject.GetComponentInParent<T>(); }
-		public T GetComponentInChildren<T>() where T : Component { return gameObject.GetComponentInChildren<T>(); }
-		public T[] GetComponentsInChildren<T>() where T : Component { return gameObject.GetComponentsInChildren<T>(); }
 
 		internal virtual Component CloneTo(GameObject owner)
 		{
