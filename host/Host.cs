@@ -94,7 +94,8 @@ public static class Host
 
 	/// <summary>
 	/// Enough frames for what a tap started to finish: until nothing waits, and half a second more.
-	/// In the mini-game the round's clock runs on: a tap is followed by a second and a half, long enough for a coin to fly to the score.
+	/// In the mini-game the round's clock runs on: a tap is followed by a second and a half, long
+	/// enough for a coin to fly to the score.
 	/// </summary>
 	static void Settle()
 	{
@@ -180,8 +181,9 @@ public static class Host
 	static void Compare()
 	{
 		var objects = Player.Objects.ToList();
-		foreach (var go in shownBefore.Keys.Where(go => !objects.Contains(go)).ToList()) shownBefore.Remove(go);
-		foreach (var text in textBefore.Keys.Where(t => !objects.Contains(t.gameObject)).ToList()) textBefore.Remove(text);
+		var live = new HashSet<GameObject>(objects);
+		foreach (var go in shownBefore.Keys.Where(go => !live.Contains(go)).ToList()) shownBefore.Remove(go);
+		foreach (var text in textBefore.Keys.Where(t => !live.Contains(t.gameObject)).ToList()) textBefore.Remove(text);
 		foreach (var go in objects)
 		{
 			if (shownBefore.TryGetValue(go, out bool was) && was != go.activeSelf) changed.Add((go.name, (go.activeSelf ? "shown  " : "hidden ") + go.name));

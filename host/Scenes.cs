@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Builds the game's two scenes as Unity would load them: one object for each of the game's
