@@ -142,18 +142,17 @@ public static class Scenes
 	static object Make(Type type, string name)
 	{
 		if (type == typeof(string)) return "";
-		if (type == typeof(Sprite) || type == typeof(AudioClip)) return Activator.CreateInstance(type, true) is UnityEngine.Object asset ? Named(asset, name) : null;
+		if (type == typeof(Sprite) || type == typeof(AudioClip))
+		{
+			var asset = (UnityEngine.Object)Activator.CreateInstance(type);
+			asset.name = name;
+			return asset;
+		}
 		if (type != typeof(GameObject) && !type.IsSubclassOf(typeof(Component))) return null;
 		var go = new GameObject(name);
 		if (hidden.IsMatch(name) && !shown.IsMatch(name)) go.SetActive(false);
 		if (type == typeof(GameObject)) return go;
 		if (type == typeof(Transform)) return go.transform;
 		return go.AddComponent(type);
-	}
-
-	static UnityEngine.Object Named(UnityEngine.Object asset, string name)
-	{
-		asset.name = name;
-		return asset;
 	}
 }
