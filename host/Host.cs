@@ -60,7 +60,13 @@ public static class Host
 			if (command == "wait") Run(float.Parse(argument, CultureInfo.InvariantCulture));
 			else if (command == "type") Await<GameManager>().enteredCharcterName.text = argument;
 			else if (!command.Contains(".")) Press(command);
-			else if (handlers.Contains(command)) { Handler(command, argument); Settle(); }
+			else if (handlers.Contains(command))
+			{
+				// A count after a handler taps it that many times a tenth of a second apart, as fast as a player taps.
+				for (int i = 1; i < (int.TryParse(argument, out int times) ? times : 1); i++) { Handler(command, argument); Run(0.1f); }
+				Handler(command, argument);
+				Settle();
+			}
 			else Player.Report("no such handler: " + command);
 		}
 		catch (Exception e)
@@ -123,7 +129,7 @@ public static class Host
 		var gui = Await<GUIControl>();
 		var button = Button(name);
 		if (button != null && !button.activeInHierarchy) Player.Report(name + ": not on the screen");
-		else if (button != null && !button.GetComponent<Button>().interactable) Player.Report(name + ": disabled");
+		else if (button != null && !Scenes.panels.ContainsKey(name) && !button.GetComponent<Button>().interactable) Player.Report(name + ": disabled");
 		else
 		{
 			gui.Action_Button(name);
@@ -131,10 +137,11 @@ public static class Host
 		}
 	}
 
-	/// <summary>The object of a button that the scene holds, found by the name it passes.</summary>
+	/// <summary>The object of a button that the scene holds, found by the name it passes, or the panel it sits on.</summary>
 	static GameObject Button(string name)
 	{
 		var objects = Player.Objects.ToList();
+		if (Scenes.panels.TryGetValue(name, out var panel)) return objects.FirstOrDefault(go => go.name == panel);
 		if (Scenes.buttons.TryGetValue(name, out var known)) return objects.FirstOrDefault(go => go.name == known.button);
 		if (Enum.TryParse(name.Replace("Button_", ""), out EnumScript.BuskingPlace place) && name == "Button_" + place)
 			return Find<GameManager>().busksList_complete[Find<BuskingListManager>().busksList_WithPrices.FindIndex(b => b.buskarea == place)];
@@ -147,8 +154,10 @@ public static class Host
 		var type = typeof(GameManager).Assembly.GetType(parts[0]);
 		var target = Player.Objects.SelectMany(go => go.GetComponentsInChildren<MonoBehaviour>()).FirstOrDefault(b => b.GetType() == type);
 		var button = command == "StopIntroVie.StopIntro" ? ((StopIntroVie)target)?.introParent
-			: command == "CoinCollectScript.SoloPowerTouch" ? ((CoinCollectScript)target)?.SoloPowerIcon : target?.gameObject;
-		if (button == null || !button.activeInHierarchy)
+			: command == "CoinCollectScript.SoloPowerTouch" || command == "CoinCollectScript.OnReleaseSoloDown" ? ((CoinCollectScript)target)?.SoloPowerIcon : target?.gameObject;
+		// The mini-game lies under the panels that pause it and under its time-up popup.
+		var coins = parts[0] == "CoinCollectScript" || parts[0] == "TencoinClick" ? Find<CoinCollectScript>() : null;
+		if (button == null || !button.activeInHierarchy || coins != null && (coins.TimeFlagForGamePause || coins.TimeupPOpup.activeSelf))
 		{
 			Player.Report(command + ": not on the screen");
 			return;

@@ -54,6 +54,19 @@ public static class Scenes
 		["Pedal750_Button"] = ("ShopCartManager.Buy_shopButt", "GameManager.CartPanal_Panel"),
 		["PedalMaintenace_Button"] = ("ShopCartManager.Maintence_Button", "GameManager.CartPanal_Panel"),
 		["PedalUpgrate_Button"] = ("ShopCartManager.upgrate_shopButt", "GameManager.CartPanal_Panel"),
+		["Button_travel"] = ("GameManager.travel_Buttons", "GameManager.gameScreenPanel[0]"),
+	};
+
+	/// <summary>Buttons that no field holds, by the name they pass to Action_Button: the panel or popup they sit on.</summary>
+	public static readonly Dictionary<string, string> panels = new Dictionary<string, string>
+	{
+		["Image_moneybeg"] = "CoinCollectScript.money_beg", ["Button_TimeOk"] = "CoinCollectScript.TimeupPOpup",
+		["Button_YesMiniGame"] = "GameManager.Popup_miniGame", ["Button_NoMiniGame"] = "GameManager.Popup_miniGame",
+		["Button_EnergyBuy"] = "GameManager.CartPanal_Panel", ["Button_ShopClose"] = "GameManager.CartPanal_Panel",
+		["Button_runaway"] = "GameManager.buyPermit_Screenpanel", ["Button_Skip"] = "GameManager.pitfall_ScreenPanel",
+		["Button_GetBonus"] = "GameManager.bonus_ScreenPanel", ["Button_ForgetBonus"] = "GameManager.bonus_ScreenPanel",
+		["Button_BackToGame_FromTravel"] = "GameManager.travelScreenPanel[0]", ["Button_payBill_later"] = "GameManager.billPaymentScreenPanels",
+		["Button_gameover_mainmenu"] = "GameManager.gameover_commonScreenPanels", ["Button_PitfallBroke_GameOver"] = "GameManager.gameover_ScreenPanel_pitfall",
 	};
 
 	public static void Build(int level)

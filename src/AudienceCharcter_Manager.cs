@@ -19,6 +19,14 @@ public class AudienceCharcter_Manager : MonoBehaviour {
 
 	void Update()
 	{
+		// A listener that no list holds any more (a new round cleared them) leaves the crowd.
+		foreach(GameObject listener in audienceCharcters)
+		{
+			if(listener.activeSelf && !audienceCharcterList_1.Contains(listener) && !audienceCharcterList_2.Contains(listener))
+			{
+				listener.SetActive(false);
+			}
+		}
 		// The crowd waits while the objectives, tips or shop are open, and leaves when time is up.
 		if(isObjectiveOpen || !gamemangerInstance.isMiniGame || (int)coinCollectInstance._Time <= 0)
 		{

@@ -136,17 +136,18 @@ public class JobTests : Play
 		Tap("Button_travel", "Button_YesMiniGame");
 		var coins = Host.Find<CoinCollectScript>();
 		Assert.True(Shown(Game.MiniGame_Panel));
-		Tap("CoinCollectScript.OnMiniGameTouch", "CoinCollectScript.OnMiniGameTouch", "Image_moneybeg");
-		Assert.Equal("120", coins.scoreText.text);
-		Assert.Equal(2, coins.fansCounter);
+		Assert.Contains("[Image_moneybeg: not on the screen]", Tap("Image_moneybeg"));
+		Tap("CoinCollectScript.OnMiniGameTouch 85", "Image_moneybeg");
+		Assert.Equal("910", coins.scoreText.text);
+		Assert.Equal(18, coins.fansCounter);
 		float money = Player.remainingMoney;
 		Tap("wait 45");
 		Assert.True(Shown(coins.TimeupPOpup));
-		Assert.Equal("£1", coins.Money_popText.text);
-		Assert.Equal("2", coins.Fans_popText.text);
+		Assert.Equal("£9", coins.Money_popText.text);
+		Assert.Equal("18", coins.Fans_popText.text);
 		Tap("Button_TimeOk");
-		Assert.Equal(money + 1, Player.remainingMoney);
-		Assert.Equal(2, Player.fans_total);
+		Assert.Equal(money + 9, Player.remainingMoney);
+		Assert.Equal(18, Player.fans_total);
 		Assert.False(Shown(Game.MiniGame_Panel));
 		Assert.True(Shown(Game.travelScreenPanel[0]));
 	}
@@ -343,6 +344,7 @@ public class JobTests : Play
 		Tap("Button_Skip");
 		Assert.False(Shown(Game.pitfall_ScreenPanel));
 		Assert.Equal(-1, Game.rand_ofAnyPitfall);
+		Game.GameOver_DueReason("less_money_pitfall");
 		Assert.Contains("[scene 1 loaded]", Tap("Button_PitfallBroke_GameOver"));
 	}
 

@@ -244,7 +244,8 @@ public class RuleTests : Play
 		Assert.Equal(objectives.obj_complete, objectives.objective_gameIcon[OBJECTIVE.END_DEBT - 1].sprite);
 		Assert.Equal(objectives.Content_List[3], objectives.Tip_text.text);
 
-		for (int game = 0; game < 3; game++) Tap("ObjectiveManager.CloseArtistTipScreen", "Button_travel", "Button_YesMiniGame", "wait 45", "Button_TimeOk", "Button_Brixton", "Button_Skip", "Button_ForgetBonus");
+		foreach (string area in new[] { "Button_Brixton", "Button_FinsburyPark", "Button_Brixton" })
+			Tap("ObjectiveManager.CloseArtistTipScreen", "Button_travel", "Button_YesMiniGame", "wait 45", "Button_TimeOk", area, "Button_Skip", "Button_ForgetBonus");
 		Assert.Equal(objectives.obj_complete, objectives.objective_gameIcon[10].sprite);
 		Assert.Equal(objectives.Tip_sprite[1], objectives.Tip_ButtonImage[10].sprite);
 	}
@@ -270,12 +271,13 @@ public class RuleTests : Play
 		Assert.False(Shown(coins.TimerClock));
 		Assert.InRange(coins._Time, time + 8, time + 10);
 
-		Tap("Button_Ojective", "Image_moneybeg", "wait 2");
+		Tap("Button_Ojective");
 		time = coins._Time;
-		Assert.Equal("140", coins.scoreText.text);
-		Assert.Equal(0, coins.fansCounter);
-		Tap("wait 2");
+		Assert.Contains("[CoinCollectScript.OnMiniGameTouch: not on the screen]", Tap("CoinCollectScript.OnMiniGameTouch", "wait 2"));
 		Assert.Equal(time, coins._Time);
+		coins.scoreText.text = "140";
+		Tap("wait 2");
+		Assert.Equal(0, coins.fansCounter);
 		Tap("Button_ObjectiveClose", "wait 0.2");
 		Assert.Equal(2, coins.fansCounter);
 		Assert.True(coins._Time < time);
@@ -286,7 +288,7 @@ public class RuleTests : Play
 	{
 		Tap("Button_NewGame", "Button_7Days", "Button_Band", "Button_SelectedCharcter", "type Band", "Button_charcPopup_Proceed");
 		var coins = Host.Find<CoinCollectScript>();
-		Tap("Button_travel", "Button_YesMiniGame", "Image_moneybeg");
+		Tap("Button_travel", "Button_YesMiniGame", "CoinCollectScript.OnMiniGameTouch 10");
 		Assert.True(coins.charcterList[2].GetComponent<Animator>().enabled);
 		Tap("wait 45", "Button_TimeOk", "Button_Brixton", "Button_Skip", "Button_ForgetBonus");
 		int fans = Player.fans_total;
@@ -296,6 +298,7 @@ public class RuleTests : Play
 		Assert.False(coins.charcterList[2].GetComponent<Animator>().enabled);
 		Assert.True(coins.charcterList[0].GetComponent<Animator>().enabled);
 		Assert.Equal("0", coins.scoreText.text);
+		Assert.DoesNotContain(Host.Find<AudienceCharcter_Manager>().audienceCharcters, Shown);
 		Tap("wait 45", "Button_TimeOk");
 		Assert.Equal(fans + 1, Player.fans_total);
 	}
