@@ -63,7 +63,8 @@ public static class Host
 			else if (handlers.Contains(command))
 			{
 				// A count after a handler taps it that many times a tenth of a second apart, as fast as a player taps.
-				for (int i = 1; i < (int.TryParse(argument, out int times) ? times : 1); i++) { Handler(command, argument); Run(0.1f); }
+				int.TryParse(argument, out int times);
+				for (int i = 1; i < times; i++) { Handler(command, argument); Run(0.1f); }
 				Handler(command, argument);
 				Settle();
 			}
