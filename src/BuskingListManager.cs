@@ -669,9 +669,8 @@ public class BuskingListManager : MonoBehaviour
 		data.saved_price_32 = busksList_WithPrices[31].buskingamount;
 		data.saved_price_33 = busksList_WithPrices[32].buskingamount;
 		
-		// If Serialize throws, Close is never reached and the stream stays open.
-		bf.Serialize(file, data);
-		file.Close();
+		try { bf.Serialize(file, data); }
+		finally { file.Close(); }
 	}
 	
 	/// <summary>
@@ -690,8 +689,9 @@ public class BuskingListManager : MonoBehaviour
 			FileStream file = File.Open(Application.persistentDataPath + "/buskingList.dat", FileMode.Open);
 			// A truncated or foreign file throws here; the list is untouched because assignment
 			// happens afterwards.
-			BuskData data = (BuskData)bf.Deserialize(file);
-			file.Close();
+			BuskData data;
+			try { data = (BuskData)bf.Deserialize(file); }
+			finally { file.Close(); }
 			
 			busksList_WithPrices[0].buskingamount = 			data.saved_price_1;
 			busksList_WithPrices[1].buskingamount = 			data.saved_price_2;

@@ -171,11 +171,12 @@ public void MiniGameStart(){
         }
 
         // Reaching past the end means every pooled coin is active, so the pool grows by one coin
-        // created at the pointer.
+        // created at the pointer, which shows and starts its flight at once.
         if (j > (clone_Coin.Count - 1))
         {
-			clone_Coin.Add(Instantiate(Prefab_coin, Camera.main.ScreenToWorldPoint(Input.mousePosition), Quaternion.identity) as GameObject);
+			clone_Coin.Add(Instantiate(Prefab_coin, Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, Input.mousePosition.z + 10)), Quaternion.identity) as GameObject);
 			clone_Coin[clone_Coin.Count-1].transform.parent = this.gameObject.transform;
+			clone_Coin[clone_Coin.Count-1].SetActive(true);
 			j = 0;
 
     }

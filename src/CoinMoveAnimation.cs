@@ -52,9 +52,8 @@ public class CoinMoveAnimation : MonoBehaviour {
 	int s;
 	void MoveCoinToScore(){ 
 		transform.position =Vector3.Lerp (transform.position, Score_MoneyImage.position, Time.deltaTime*10.0f);
-		// Arrival compares whole-unit heights, so it triggers once the coin is within the score
-		// image's unit band.
-		if((int)transform.position.y == (int)Score_MoneyImage.transform.position.y){
+		// Arrival triggers once the coin is within one unit of the score image's height.
+		if(Mathf.Abs(transform.position.y - Score_MoneyImage.transform.position.y) < 1){
 			Score_MoneyImage.GetComponent<Animation>().Play("ScoreAni");
 			s = int.Parse(coinCollectInstance.scoreText.text);
 

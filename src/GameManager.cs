@@ -1786,14 +1786,13 @@ public class GameManager : MonoBehaviour
 		}
 		futureDateTime = currentDateTime.AddDays(8);
 		adsNextDay = currentDateTime.AddDays(9);
-		// Both checks compare whole dates exactly, so a launch on any other day changes nothing.
-		// If the stored day is D, the advert day is D+8. A launch on D+9 stores D+9, which makes
-		// the next advert day D+17.
+		// If the stored day is D, the advert day is D+8. A launch on D+9 or any later day stores
+		// that day, so the next advert day is 8 days after it.
 		if (DateTime.Now.Date == futureDateTime.Date)
 		{
 			todayIsAdvertDay = true;
 		}
-		if (DateTime.Now.Date == adsNextDay.Date)
+		if (DateTime.Now.Date >= adsNextDay.Date)
 		{
 			currentDateTime = DateTime.Now.Date;
 			PlayerPrefs.SetString("InstalledDate_Key", currentDateTime.ToString());

@@ -478,8 +478,8 @@ public class ObjectiveManager : MonoBehaviour
         objectiveDataSave.Data_22ArtistTip = Onece22ArtistTip;
 
         objectiveDataSave.Data_TipsShowDay = TipsShowDay;
-        b.Serialize(fileStream, objectiveDataSave);
-        fileStream.Close();
+        try { b.Serialize(fileStream, objectiveDataSave); }
+        finally { fileStream.Close(); }
     }
 
     /// <summary>
@@ -494,8 +494,9 @@ public class ObjectiveManager : MonoBehaviour
             // named in the stream throws SerializationException.
             b.Binder = new ObjectiveDataBinder();
             FileStream fileStream = File.Open(Application.persistentDataPath + "/ObjectiveData.dat", FileMode.Open);
-            ObjectiveAchiveData objectiveDataLoad = (ObjectiveAchiveData)b.Deserialize(fileStream);
-            fileStream.Close();
+            ObjectiveAchiveData objectiveDataLoad;
+            try { objectiveDataLoad = (ObjectiveAchiveData)b.Deserialize(fileStream); }
+            finally { fileStream.Close(); }
 
             obj_rehearsed = objectiveDataLoad.Data_rehearsed;
             obj_release = objectiveDataLoad.Data_release;

@@ -38,9 +38,9 @@ public class TencoinClick : MonoBehaviour {
         // The Animator is turned off so it stops overriding the position set by the Lerp.
         GetComponent<Animator>().enabled = false;
         transform.position = Vector3.Lerp(transform.position, coinCollectInstance.TimerImage.transform.position, Time.deltaTime * 5);
-        // The Lerp never lands exactly on the target, so arrival is judged by whole-number y. For
-        // example, 412.7 and 412.2 both count as 412.
-        if ((int)transform.position.y == (int)coinCollectInstance.TimerImage.transform.position.y)
+        // The Lerp never lands exactly on the target, so arrival is judged as within one unit of
+        // its y, from above or below.
+        if (Mathf.Abs(transform.position.y - coinCollectInstance.TimerImage.transform.position.y) < 1)
         {
             coinCollectInstance.TimerImage.GetComponent<Animation>().Play("ScoreAni");
             // The label is written before the 10 seconds are added, so it adds 10 itself. For

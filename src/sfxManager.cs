@@ -136,8 +136,6 @@ public class SfxManager : MonoBehaviour {
 	//toogle sound button
 	public void Button_sound()
 	{
-		// This menu toggle does not change coinScript.MiniGameSfsManager, unlike the pause-panel
-		// version.
 		if(isSound == 1)
 		{
 			isSound = 0;
@@ -148,6 +146,7 @@ public class SfxManager : MonoBehaviour {
 			PlayerPrefs.SetInt("isSoundKey", isSound);
 			btn_Sound_pause.GetComponent<Image>().sprite = diabledSprite_sound;
 			soundSource.enabled = false;
+			coinScript.MiniGameSfsManager.enabled = false;
 		}
 		else
 		{
@@ -159,6 +158,7 @@ public class SfxManager : MonoBehaviour {
 			PlayerPrefs.SetInt("isSoundKey", isSound);
 			btn_Sound_pause.GetComponent<Image>().sprite = enableSprite_sound;
 			soundSource.enabled = true;
+			coinScript.MiniGameSfsManager.enabled = true;
 		}
 	}
 	

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's static services (UnityEngine), not Unity: time, randomness,
+// Stand-in for the Unity engine's static services (UnityEngine), not Unity: time, randomness, maths,
 // PlayerPrefs kept in a file in the data folder, JsonUtility on System.Text.Json, Resources giving
 // blank placeholders, and the phone's screen, input and vibration. Only the members the game calls.
 using System;
@@ -27,6 +27,11 @@ namespace UnityEngine
 
 		/// <summary>As Unity's: both ends included.</summary>
 		public static float Range(float min, float max) { return min + (float)random.NextDouble() * (max - min); }
+	}
+
+	public static class Mathf
+	{
+		public static float Abs(float f) { return Math.Abs(f); }
 	}
 
 	public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }

@@ -137,17 +137,20 @@ public class JobTests : Play
 		var coins = Host.Find<CoinCollectScript>();
 		Assert.True(Shown(Game.MiniGame_Panel));
 		Assert.Contains("[Image_moneybeg: not on the screen]", Tap("Image_moneybeg"));
+		// The score sits above the taps, at a whole height; every tap lands a coin there, also
+		// one that finds all pooled coins still flying.
+		coins.ScoreImage.transform.position = new Vector3(0, 4, 0);
 		Tap("CoinCollectScript.OnMiniGameTouch 85", "Image_moneybeg");
-		Assert.Equal("910", coins.scoreText.text);
-		Assert.Equal(18, coins.fansCounter);
+		Assert.Equal("950", coins.scoreText.text);
+		Assert.Equal(19, coins.fansCounter);
 		float money = Player.remainingMoney;
 		Tap("wait 45");
 		Assert.True(Shown(coins.TimeupPOpup));
 		Assert.Equal("£9", coins.Money_popText.text);
-		Assert.Equal("18", coins.Fans_popText.text);
+		Assert.Equal("19", coins.Fans_popText.text);
 		Tap("Button_TimeOk");
 		Assert.Equal(money + 9, Player.remainingMoney);
-		Assert.Equal(18, Player.fans_total);
+		Assert.Equal(19, Player.fans_total);
 		Assert.False(Shown(Game.MiniGame_Panel));
 		Assert.True(Shown(Game.travelScreenPanel[0]));
 	}

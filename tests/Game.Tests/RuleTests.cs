@@ -267,6 +267,7 @@ public class RuleTests : Play
 		Tap("CoinCollectScript.OnMiniGameTouch");
 		Assert.True(Shown(coins.TimerClock));
 		float time = coins._Time;
+		coins.TimerImage.transform.position = new Vector3(0, 4, 0);
 		Tap("TencoinClick.timerMoveToTimer");
 		Assert.False(Shown(coins.TimerClock));
 		Assert.InRange(coins._Time, time + 8, time + 10);
@@ -310,5 +311,10 @@ public class RuleTests : Play
 		string taps = Tap(Enumerable.Repeat("Button_Aboutus\nButton_Close_Aboutus", 10).SelectMany(t => t.Split('\n')).ToArray());
 		Assert.True(Game.todayIsAdvertDay);
 		Assert.Contains("[ad: interstitial shown]", taps);
+		// A launch on any day past the advert day starts the count again from that day.
+		PlayerPrefs.SetString("InstalledDate_Key", DateTime.Now.Date.AddDays(-20).ToString());
+		Restart();
+		Home();
+		Assert.Equal(DateTime.Now.Date.ToString(), PlayerPrefs.GetString("InstalledDate_Key"));
 	}
 }
