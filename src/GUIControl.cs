@@ -3324,7 +3324,7 @@ public class GUIControl : MonoBehaviour
 				if(!ObjectiveManager.objectManagerInstance.obj_payallbills)
 				{
 					ObjectiveManager.objectManagerInstance.obj_payallbills = true;
-					ObjectiveManager.objectManagerInstance.isGameObjective_Clear (4, true);
+					ObjectiveManager.objectManagerInstance.isGameObjective_Clear (OBJECTIVE.END_DEBT, true);
 				}
 			}
 			gameMangerInstance.currentScreenView = EnumScript.CurrentScreen_activity.GameScreen;

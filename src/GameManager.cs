@@ -435,7 +435,7 @@ public class GameManager : MonoBehaviour
 	public bool IsValidDaysRemaining()
 	{
 
-		if(playerMangerInstance.selectedTotalDays == -1)
+		if(playerMangerInstance.selectedTotalDays == unlimitedDay)
 		{
 			isvalidDaysRemaining=true;
 		}
@@ -798,7 +798,7 @@ public class GameManager : MonoBehaviour
 			isPartyPitFall=true;
 		}
 		
-		if(totalpartyCounter==thirtyDay)
+		if(totalpartyCounter==10)
 		{
 			partyttomuch_pitfall_reasons="Total Party 10 times";
 			partyToomuchResult=1;
@@ -979,9 +979,7 @@ public class GameManager : MonoBehaviour
 			isPitFallScreenCanBeEnabled =true;
 			pitfall_guidetails.pitfall_heading.text="laptop crashed in middle of set";
 			pitfall_guidetails.pitfall_results.text="-10% money and fans";
-			// thirtyDay holds 10, so this is a 10% loss. Changing that constant changes every
-			// percentage and count that reuses it.
-			gainFans =playerMangerInstance.fans_total*thirtyDay/100;
+			gainFans =playerMangerInstance.fans_total*10/100;
 			gainMoney =(int)(playerMangerInstance.remainingMoney*10)/100;
 			playerMangerInstance.PlayerFans_Dec(gainFans);
 			playerMangerInstance.PlayerMoney_Dec(gainMoney);
@@ -995,7 +993,7 @@ public class GameManager : MonoBehaviour
 				isPitFallScreenCanBeEnabled =true;
 				pitfall_guidetails.pitfall_heading.text="radio won't playlist your record";
 				pitfall_guidetails.pitfall_results.text="lose 10% money and fans";
-				gainFans =playerMangerInstance.fans_total*thirtyDay/100;
+				gainFans =playerMangerInstance.fans_total*10/100;
 				gainMoney =(int)(playerMangerInstance.remainingMoney*10)/100;
 				playerMangerInstance.PlayerFans_Dec(gainFans);
 				playerMangerInstance.PlayerMoney_Dec(gainMoney);
@@ -1008,7 +1006,7 @@ public class GameManager : MonoBehaviour
 			isPitFallScreenCanBeEnabled =true;
 			pitfall_guidetails.pitfall_heading.text="your agent is too busy with other people on the roster";
 			pitfall_guidetails.pitfall_results.text="lose 10% money and fans";
-			gainFans =playerMangerInstance.fans_total*thirtyDay/100;
+			gainFans =playerMangerInstance.fans_total*10/100;
 			gainMoney =(int)(playerMangerInstance.remainingMoney*10)/100;
 			playerMangerInstance.PlayerFans_Dec(gainFans);
 			playerMangerInstance.PlayerMoney_Dec(gainMoney);
@@ -1019,7 +1017,7 @@ public class GameManager : MonoBehaviour
 			isPitFallScreenCanBeEnabled =true;
 			pitfall_guidetails.pitfall_heading.text="tour bus breaks down";
 			pitfall_guidetails.pitfall_results.text="miss gig, lose 10% fans and money";
-			gainFans =playerMangerInstance.fans_total*thirtyDay/100;
+			gainFans =playerMangerInstance.fans_total*10/100;
 			gainMoney =(int)(playerMangerInstance.remainingMoney*10)/100;
 			playerMangerInstance.PlayerFans_Dec(gainFans);
 			playerMangerInstance.PlayerMoney_Dec(gainMoney);
@@ -1053,7 +1051,7 @@ public class GameManager : MonoBehaviour
 			isPitFallScreenCanBeEnabled =true;
 			pitfall_guidetails.pitfall_heading.text="Someone tweets something bad about a gig";
 			pitfall_guidetails.pitfall_results.text="lose 10% fans";
-			gainFans =playerMangerInstance.fans_total*thirtyDay/100;
+			gainFans =playerMangerInstance.fans_total*10/100;
 			playerMangerInstance.PlayerFans_Dec(gainFans);
 			/*calamity screen base image to cover all screen*/
 			go_bgActivity.GetComponent<Renderer>().enabled = true;
@@ -1404,8 +1402,7 @@ public class GameManager : MonoBehaviour
 			gameover_commonScreenPanels.SetActive(true);
 			gameovercommonguidetails.UpdateGUI(reason);
 		}
-		// thirtyDay holds 10, so this plays clip index 10.
-		sfxManagerInstance.Play_audioClip(thirtyDay);
+		sfxManagerInstance.Play_audioClip(10);
 	}
 	
 	/// <summary>

@@ -150,7 +150,7 @@ public class ObjectiveManager : MonoBehaviour
                     Tip_ButtonImage[2].sprite = Tip_sprite[1];
                 }
                 break;
-            case 4:
+            case OBJECTIVE.END_DEBT:
                 if (obj_payallbills && obj_payallloans)
                 {
                     if (IsNotLoad)
