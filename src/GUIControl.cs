@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -29,10 +28,6 @@ public class GUIControl : MonoBehaviour
 	Color c_m, c_f, c_b;
 
 	public bool buskClickedOnce;
-
-
-	static Dictionary<string, int> menuButtonTable;
-	static Dictionary<string, int> daysButtonTable;
 
 	#region BusksAnimation
 
@@ -92,12 +87,12 @@ public class GUIControl : MonoBehaviour
 	/// starts moving 0.5 s later. Both icons start at the tapped venue's position, so the money
 	/// animation always leads the fans one.
 	/// </summary>
-	void DollarMove(Vector3 go,int Dollar_image_Index,EnumScript.BuskingPlace busk){
+	void DollarMove(Vector3 buskPosition,int Dollar_image_Index,EnumScript.BuskingPlace busk){
 		buskCanClick = true;
 		StartCoroutine(prepareToFreindMove());
 		Dollar_Image.SetActive(true);
-		Dollar_Image.transform.position=go;
-		Friend_Image.transform.position=go;
+		Dollar_Image.transform.position=buskPosition;
+		Friend_Image.transform.position=buskPosition;
 		// Update reads the venue kept here when the icon arrives. A new DollarMove before arrival
 		// replaces the pending venue, but the buskCanClick guard in Action_Button prevents that in
 		// practice.
@@ -401,20 +396,17 @@ public class GUIControl : MonoBehaviour
 			// match the venue's slot in the busk lists. These slots are the ones that
 			// Button_SelectedToNewTravelArea switches on per area.
 			if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.HS.ToString(),0,"HighStreet")) {
-				Vector3 go=gameMangerInstance.busksGUiUpdateDetails.busksListToplay[0].transform.position;
-				DollarMove(go,0,EnumScript.BuskingPlace.HighStreet);
+				DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[0].transform.position,0,EnumScript.BuskingPlace.HighStreet);
 			}
 			break;
 		case "Button_TubeStation":
 			if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.TS.ToString(),1,"TubeStation")) {
-				Vector3 go=gameMangerInstance.busksGUiUpdateDetails.busksListToplay[1].transform.position;
-				DollarMove(go,0,EnumScript.BuskingPlace.TubeStation);
+				DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[1].transform.position,0,EnumScript.BuskingPlace.TubeStation);
 			}
 			break;
 		case "Button_StudentUnion":
 			if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.SU.ToString(),2,"StudentUnion")) {
-				Vector3 go=gameMangerInstance.busksGUiUpdateDetails.busksListToplay[2].transform.position;
-				DollarMove(go,0,EnumScript.BuskingPlace.StudentUnion);
+				DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[2].transform.position,0,EnumScript.BuskingPlace.StudentUnion);
 			}
 			break;
 		case "Button_Pub":
@@ -423,8 +415,7 @@ public class GUIControl : MonoBehaviour
 			// player gets.
 			if (playerMangerInstance.fans_total>100) {
 				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.PB.ToString(),3,"Pub")) {
-					Vector3 go=gameMangerInstance.busksGUiUpdateDetails.busksListToplay[3].transform.position;
-					DollarMove(go,1,EnumScript.BuskingPlace.Pub);
+					DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[3].transform.position,1,EnumScript.BuskingPlace.Pub);
 				}
 			}else{
 				Busking_GigActivity(EnumScript.BuskingPlace.Pub);
@@ -433,8 +424,7 @@ public class GUIControl : MonoBehaviour
 		case "Button_NightClub":
 			if (playerMangerInstance.fans_total>1000) {
 				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.NC.ToString(),4,"NightClub")) {
-					Vector3 go=gameMangerInstance.busksGUiUpdateDetails.busksListToplay[4].transform.position;
-					DollarMove(go,1,EnumScript.BuskingPlace.NightClub);
+					DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[4].transform.position,1,EnumScript.BuskingPlace.NightClub);
 				}
 			}else{
 				Busking_GigActivity(EnumScript.BuskingPlace.NightClub);
@@ -443,8 +433,7 @@ public class GUIControl : MonoBehaviour
 		case "Button_BigField":
 			if (playerMangerInstance.fans_total>10000) {
 				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.BF.ToString(),5,"BigField")) {
-					Vector3 go=gameMangerInstance.busksGUiUpdateDetails.busksListToplay[5].transform.position;
-					DollarMove(go,2,EnumScript.BuskingPlace.BigField);
+					DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[5].transform.position,2,EnumScript.BuskingPlace.BigField);
 				}
 			}else{
 				Busking_GigActivity(EnumScript.BuskingPlace.BigField);
@@ -453,8 +442,7 @@ public class GUIControl : MonoBehaviour
 		case "Button_Stadium":
 			if (playerMangerInstance.fans_total>25000) {
 				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.SD.ToString(),6,"Stadium")) {
-					Vector3 go=gameMangerInstance.busksGUiUpdateDetails.busksListToplay[6].transform.position;
-					DollarMove(go,3,EnumScript.BuskingPlace.Stadium);
+					DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[6].transform.position,3,EnumScript.BuskingPlace.Stadium);
 				}
 			}else{
 				Busking_GigActivity(EnumScript.BuskingPlace.Stadium);
@@ -466,8 +454,7 @@ public class GUIControl : MonoBehaviour
 
 				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.NL.ToString(),3,"NobisLounge")) {
 
-					Vector3 go=gameMangerInstance.busksGUiUpdateDetails.busksListToplay[7].transform.position;
-					DollarMove(go,1,EnumScript.BuskingPlace.NobisLounge);
+					DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[7].transform.position,1,EnumScript.BuskingPlace.NobisLounge);
 				}
 
 			}else{
@@ -478,8 +465,7 @@ public class GUIControl : MonoBehaviour
 
 			if (playerMangerInstance.fans_total>1000) {
 				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.CS.ToString(),4,"ClubShibuya")) {
-					Vector3 go=gameMangerInstance.busksGUiUpdateDetails.busksListToplay[8].transform.position;
-					DollarMove(go,1,EnumScript.BuskingPlace.ClubShibuya);
+					DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[8].transform.position,1,EnumScript.BuskingPlace.ClubShibuya);
 				}
 			}else{
 				Busking_GigActivity(EnumScript.BuskingPlace.ClubShibuya);
@@ -488,8 +474,7 @@ public class GUIControl : MonoBehaviour
 		case "Button_AkiFest":
 			if (playerMangerInstance.fans_total>10000) {
 				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.AF.ToString(),5,"AkiFest")) {
-					Vector3 go=gameMangerInstance.busksGUiUpdateDetails.busksListToplay[9].transform.position;
-					DollarMove(go,2,EnumScript.BuskingPlace.AkiFest);
+					DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[9].transform.position,2,EnumScript.BuskingPlace.AkiFest);
 				}
 			}else{
 				Busking_GigActivity(EnumScript.BuskingPlace.AkiFest);
@@ -499,8 +484,7 @@ public class GUIControl : MonoBehaviour
 			if (playerMangerInstance.fans_total>100) {
 				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.HL.ToString(),3,"Hills")) {
 
-					Vector3 go=gameMangerInstance.busksGUiUpdateDetails.busksListToplay[10].transform.position;
-					DollarMove(go,1,EnumScript.BuskingPlace.Hills);
+					DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[10].transform.position,1,EnumScript.BuskingPlace.Hills);
 
 				}
 
@@ -511,8 +495,7 @@ public class GUIControl : MonoBehaviour
 		case "Button_CanyonClub":
 			if (playerMangerInstance.fans_total>1000) {
 				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.CC.ToString(),4,"CanyonClub")) {
-					Vector3 go=gameMangerInstance.busksGUiUpdateDetails.busksListToplay[11].transform.position;
-					DollarMove(go,1,EnumScript.BuskingPlace.CanyonClub);
+					DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[11].transform.position,1,EnumScript.BuskingPlace.CanyonClub);
 				}
 			}else{
 				Busking_GigActivity(EnumScript.BuskingPlace.CanyonClub);
@@ -522,8 +505,7 @@ public class GUIControl : MonoBehaviour
 			if (playerMangerInstance.fans_total>10000) {
 				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.LF.ToString(),5,"LakeFest")) {
 
-					Vector3 go=gameMangerInstance.busksGUiUpdateDetails.busksListToplay[12].transform.position;
-					DollarMove(go,2,EnumScript.BuskingPlace.LakeFest);
+					DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[12].transform.position,2,EnumScript.BuskingPlace.LakeFest);
 				}
 			}
 			else{
@@ -533,8 +515,7 @@ public class GUIControl : MonoBehaviour
 		case "Button_High_Street":
 			if (playerMangerInstance.fans_total>10000) {
 				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.HT.ToString(),0,"High Street")) {
-					Vector3 go=gameMangerInstance.busksGUiUpdateDetails.busksListToplay[13].transform.position;
-					DollarMove(go,0,EnumScript.BuskingPlace.High_Street);
+					DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[13].transform.position,0,EnumScript.BuskingPlace.High_Street);
 				}
 			}else{
 				Busking_GigActivity(EnumScript.BuskingPlace.High_Street);
@@ -544,8 +525,7 @@ public class GUIControl : MonoBehaviour
 			if (playerMangerInstance.fans_total>10000) {
 				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.HP.ToString(),3,"Highland Pub")) {
 
-					Vector3 go=gameMangerInstance.busksGUiUpdateDetails.busksListToplay[14].transform.position;
-					DollarMove(go,1,EnumScript.BuskingPlace.Highland_Pub);
+					DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[14].transform.position,1,EnumScript.BuskingPlace.Highland_Pub);
 
 				}
 			}else{
@@ -555,8 +535,7 @@ public class GUIControl : MonoBehaviour
 		case "Button_Riverside_Club":
 			if (playerMangerInstance.fans_total>10000) {
 				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.RC.ToString(),4,"Riverside Club")) {
-					Vector3 go=gameMangerInstance.busksGUiUpdateDetails.busksListToplay[15].transform.position;
-					DollarMove(go,1,EnumScript.BuskingPlace.Riverside_Club);
+					DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[15].transform.position,1,EnumScript.BuskingPlace.Riverside_Club);
 				}
 			}else{
 				Busking_GigActivity(EnumScript.BuskingPlace.Riverside_Club);
@@ -565,8 +544,7 @@ public class GUIControl : MonoBehaviour
 		case "Button_Festival":
 			if (playerMangerInstance.fans_total>10000) {
 				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.FV.ToString(),5,"Festival")) {
-					Vector3 go=gameMangerInstance.busksGUiUpdateDetails.busksListToplay[16].transform.position;
-					DollarMove(go,2,EnumScript.BuskingPlace.Festival);
+					DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[16].transform.position,2,EnumScript.BuskingPlace.Festival);
 				}
 			}else{
 				Busking_GigActivity(EnumScript.BuskingPlace.Festival);
@@ -575,8 +553,7 @@ public class GUIControl : MonoBehaviour
 		case "Button_The_Castle":
 			if (playerMangerInstance.fans_total>10000) {
 				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.TC.ToString(),6,"The Castle")) {
-					Vector3 go=gameMangerInstance.busksGUiUpdateDetails.busksListToplay[17].transform.position;
-					DollarMove(go,3,EnumScript.BuskingPlace.The_Castle);
+					DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[17].transform.position,3,EnumScript.BuskingPlace.The_Castle);
 				}
 			}else{
 				Busking_GigActivity(EnumScript.BuskingPlace.The_Castle);
@@ -587,8 +564,7 @@ public class GUIControl : MonoBehaviour
             {
                 if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.IR.ToString(), 3, "Island Retreat Cafe"))
                 {
-                    Vector3 go = gameMangerInstance.busksGUiUpdateDetails.busksListToplay[18].transform.position;
-                    DollarMove(go, 1, EnumScript.BuskingPlace.Island_Retreat_Cafe);
+                    DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[18].transform.position, 1, EnumScript.BuskingPlace.Island_Retreat_Cafe);
 
                 }
             }
@@ -602,8 +578,7 @@ public class GUIControl : MonoBehaviour
             {
                 if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.SN.ToString(), 4, "Sandys"))
                 {
-                    Vector3 go = gameMangerInstance.busksGUiUpdateDetails.busksListToplay[19].transform.position;
-                    DollarMove(go, 1, EnumScript.BuskingPlace.Sandys);
+                    DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[19].transform.position, 1, EnumScript.BuskingPlace.Sandys);
                 }
             }
             else
@@ -616,8 +591,7 @@ public class GUIControl : MonoBehaviour
             {
                 if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.JF.ToString(), 5, "Jazz Festival"))
                 {
-                    Vector3 go = gameMangerInstance.busksGUiUpdateDetails.busksListToplay[20].transform.position;
-                    DollarMove(go, 2, EnumScript.BuskingPlace.Jazz_Festival);
+                    DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[20].transform.position, 2, EnumScript.BuskingPlace.Jazz_Festival);
                 }
             }
             else
@@ -630,8 +604,7 @@ public class GUIControl : MonoBehaviour
             {
                 if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.DC.ToString(), 3, "Dam Cafe"))
                 {
-                    Vector3 go = gameMangerInstance.busksGUiUpdateDetails.busksListToplay[21].transform.position;
-                    DollarMove(go, 1,EnumScript.BuskingPlace.Dam_Cafe);
+                    DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[21].transform.position, 1,EnumScript.BuskingPlace.Dam_Cafe);
                 }
             }
             else
@@ -644,8 +617,7 @@ public class GUIControl : MonoBehaviour
             {
                 if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.TB.ToString(), 4, "The Boat Club"))
                 {
-                    Vector3 go = gameMangerInstance.busksGUiUpdateDetails.busksListToplay[22].transform.position;
-                    DollarMove(go, 1,EnumScript.BuskingPlace.The_Boat_Club);
+                    DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[22].transform.position, 1,EnumScript.BuskingPlace.The_Boat_Club);
                 }
             }
             else
@@ -658,8 +630,7 @@ public class GUIControl : MonoBehaviour
 			{
 				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.LT.ToString(), 5, "Lunar Fest"))
 				{
-					Vector3 go = gameMangerInstance.busksGUiUpdateDetails.busksListToplay[23].transform.position;
-					DollarMove(go, 2,EnumScript.BuskingPlace.Lunar_Fest);
+					DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[23].transform.position, 2,EnumScript.BuskingPlace.Lunar_Fest);
 				}
 			}
 			else
@@ -672,8 +643,7 @@ public class GUIControl : MonoBehaviour
 			{
 				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.RF.ToString(), 3, "Ranch Cafe"))
 				{
-					Vector3 go = gameMangerInstance.busksGUiUpdateDetails.busksListToplay[24].transform.position;
-					DollarMove(go, 1,EnumScript.BuskingPlace.Ranch_Cafe);
+					DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[24].transform.position, 1,EnumScript.BuskingPlace.Ranch_Cafe);
 				}
 			}
 			else
@@ -686,8 +656,7 @@ public class GUIControl : MonoBehaviour
 			{
 				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.SI.ToString(), 4, "Sadies"))
 				{
-					Vector3 go = gameMangerInstance.busksGUiUpdateDetails.busksListToplay[25].transform.position;
-					DollarMove(go, 1, EnumScript.BuskingPlace.Sadies);
+					DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[25].transform.position, 1, EnumScript.BuskingPlace.Sadies);
 				}
 			}
 			else
@@ -700,8 +669,7 @@ public class GUIControl : MonoBehaviour
 			{
 				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.WF.ToString(), 5, "South West Fest"))
 				{
-					Vector3 go = gameMangerInstance.busksGUiUpdateDetails.busksListToplay[26].transform.position;
-					DollarMove(go, 2,EnumScript.BuskingPlace.South_West_Fest);
+					DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[26].transform.position, 2,EnumScript.BuskingPlace.South_West_Fest);
 				}
 			}
 			else
@@ -714,8 +682,7 @@ public class GUIControl : MonoBehaviour
 			{
 				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.MH.ToString(), 6, "Memorial Heights"))
 				{
-					Vector3 go = gameMangerInstance.busksGUiUpdateDetails.busksListToplay[27].transform.position;
-					DollarMove(go, 3,EnumScript.BuskingPlace.Memorial_Heights);
+					DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[27].transform.position, 3,EnumScript.BuskingPlace.Memorial_Heights);
 				}
 			}
 			else
@@ -728,8 +695,7 @@ public class GUIControl : MonoBehaviour
 			{
 				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.MF.ToString(), 5, "Meadow Fest"))
 				{
-					Vector3 go = gameMangerInstance.busksGUiUpdateDetails.busksListToplay[28].transform.position;
-					DollarMove(go, 2,EnumScript.BuskingPlace.Meadow_Fest);
+					DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[28].transform.position, 2,EnumScript.BuskingPlace.Meadow_Fest);
 				}
 			}
 			else
@@ -742,8 +708,7 @@ public class GUIControl : MonoBehaviour
 			{
 				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.GF.ToString(), 6, "Glasto Fields"))
 				{
-					Vector3 go = gameMangerInstance.busksGUiUpdateDetails.busksListToplay[29].transform.position;
-					DollarMove(go, 3, EnumScript.BuskingPlace.Glasto_Fields);
+					DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[29].transform.position, 3, EnumScript.BuskingPlace.Glasto_Fields);
 				}
 			}
 			else
@@ -756,8 +721,7 @@ public class GUIControl : MonoBehaviour
 			{
 				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.TG.ToString(), 3, "The Greek"))
 				{
-					Vector3 go = gameMangerInstance.busksGUiUpdateDetails.busksListToplay[30].transform.position;
-					DollarMove(go, 1,EnumScript.BuskingPlace.The_Greek);
+					DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[30].transform.position, 1,EnumScript.BuskingPlace.The_Greek);
 				}
 			}
 			else
@@ -770,8 +734,7 @@ public class GUIControl : MonoBehaviour
 			{
 				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.Nb.ToString(), 4, "Nile Club"))
 				{
-					Vector3 go = gameMangerInstance.busksGUiUpdateDetails.busksListToplay[31].transform.position;
-					DollarMove(go, 1,EnumScript.BuskingPlace.Nile_Club);
+					DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[31].transform.position, 1,EnumScript.BuskingPlace.Nile_Club);
 				}
 			}
 			else
@@ -784,8 +747,7 @@ public class GUIControl : MonoBehaviour
 			{
 				if (gameMangerInstance.Check_UnlockVenues(EnumScript.Venues_Code.GG.ToString(), 6, "Great Giza Hall"))
 				{
-					Vector3 go = gameMangerInstance.busksGUiUpdateDetails.busksListToplay[32].transform.position;
-					DollarMove(go, 3,EnumScript.BuskingPlace.Great_Giza_Hall);
+					DollarMove(gameMangerInstance.busksGUiUpdateDetails.busksListToplay[32].transform.position, 3,EnumScript.BuskingPlace.Great_Giza_Hall);
 				}
 			}
 			else
@@ -1223,8 +1185,7 @@ public class GUIControl : MonoBehaviour
 	{
 		if (g.GetComponent<Button>().interactable) {
 			g.GetComponent<Image>().sprite = gameMangerInstance.selectedSpriteButton_busks;
-			Text[] g_t=g.GetComponentsInChildren<Text>();
-			foreach (var item in g_t) {
+			foreach (var item in g.GetComponentsInChildren<Text>()) {
 				item.color= gameMangerInstance.selected_color_2_busks;
 			}
 		}
@@ -1234,8 +1195,7 @@ public class GUIControl : MonoBehaviour
 	{
 		if (g.GetComponent<Button>().interactable) {
 			g.GetComponent<Image>().sprite = gameMangerInstance.deselectedSpriteButton_busks;
-			Text[] g_t=g.GetComponentsInChildren<Text>();
-			foreach (var item in g_t) {
+			foreach (var item in g.GetComponentsInChildren<Text>()) {
 				item.color= gameMangerInstance.deselected_color_2_busks;
 			}
 		}
@@ -1874,8 +1834,8 @@ public class GUIControl : MonoBehaviour
 			if (gameMangerInstance.isProJoined) {
 				// While PRO is joined, each travel adds 1 % of current money. For example, 2500
 				// adds 25, and anything under 100 adds 0.
-				int PRO_moneyDecreaseProportion = (int)((playerMangerInstance.remainingMoney * 1) / 100);
-				playerMangerInstance.PlayerMoney_Inc(PRO_moneyDecreaseProportion);
+				int PRO_moneyIncreaseProportion = (int)((playerMangerInstance.remainingMoney * 1) / 100);
+				playerMangerInstance.PlayerMoney_Inc(PRO_moneyIncreaseProportion);
 				gameMangerInstance.daysElapsed_ProJoined++;
 			}
 
@@ -2124,7 +2084,7 @@ public class GUIControl : MonoBehaviour
 		gameMangerInstance.totalpartyCounter++;
 		// A party adds 10 % of fans and costs 2.5 % of money. For example, 3000 fans and 800 money
 		// give +300 fans and -20 money.
-		int fansIncreaseProportion = (int)((playerMangerInstance.fans_total * 10) / 100);
+		int fansIncreaseProportion = playerMangerInstance.fans_total * 10 / 100;
 		playerMangerInstance.PlayerFans_Inc (fansIncreaseProportion);
 		int money_proportion= (int)((playerMangerInstance.remainingMoney * 2.5f) / 100);
 		playerMangerInstance.PlayerMoney_Dec (money_proportion);
@@ -2166,7 +2126,7 @@ public class GUIControl : MonoBehaviour
 	}
 	void Button_PartyPitfall_Confirm() {
 		//Player PitFall Detail
-		int fansDecreaseProportion = (int)((playerMangerInstance.fans_total * 15) / 100);
+		int fansDecreaseProportion = playerMangerInstance.fans_total * 15 / 100;
 		playerMangerInstance.PlayerFans_Dec (fansDecreaseProportion);
 		int money_proportion= (int)((playerMangerInstance.remainingMoney * 15f) / 100);
 		playerMangerInstance.PlayerMoney_Dec (money_proportion);
@@ -2188,7 +2148,7 @@ public class GUIControl : MonoBehaviour
 	void Button_get_syncBonus_pro14() {
 		sfxMangerInstance.Play_audioClip (15);
 		//PLayer Fans/Money Increase
-		int fansIncreaseproportion = (int)((playerMangerInstance.fans_total * 10) / 100);
+		int fansIncreaseproportion = playerMangerInstance.fans_total * 10 / 100;
 		playerMangerInstance.PlayerFans_Inc (fansIncreaseproportion);
 		int moneyproportion = (int)((playerMangerInstance.remainingMoney * 10f) / 100);
 		playerMangerInstance.PlayerMoney_Inc (moneyproportion);
@@ -2228,7 +2188,7 @@ public class GUIControl : MonoBehaviour
 				ObjectiveManager.objectManagerInstance.isGameObjective_Clear (2, true);
 			}
 			// A day job trades 20 % of fans for a flat 100 money.
-			int fansDecreaseProportion = (int)((playerMangerInstance.fans_total * 20) / 100);
+			int fansDecreaseProportion = playerMangerInstance.fans_total * 20 / 100;
 			playerMangerInstance.PlayerFans_Dec (fansDecreaseProportion);
 			playerMangerInstance.PlayerMoney_Inc (100);
 			break;
@@ -3157,49 +3117,49 @@ public class GUIControl : MonoBehaviour
 	#region --Bonus Pitfall----------
 	void Button_GetBonus()
 	{
-		int fansDecreaseProportion = 0;
+		int fansIncreaseProportion = 0;
 		int money_proportion = 0;
-		int FansDecVal = 0;
-		// The amounts chosen here are all added. The fan share goes to fans, FansDecVal goes to
+		int bonusMoney = 0;
+		// The amounts chosen here are all added. The fan share goes to fans, bonusMoney goes to
 		// money, and the money share goes to the loan. The fan share is 15 % of fans. For example,
 		// 2000 fans gives +300.
 		switch (gameMangerInstance.rand_ofAnyBonus) {
 		case 1:
-			fansDecreaseProportion = (int)((playerMangerInstance.fans_total * 15) / 100);
+			fansIncreaseProportion = playerMangerInstance.fans_total * 15 / 100;
 			money_proportion= (int)((playerMangerInstance.remainingMoney * 15f) / 100);
 			break;
 		case 2:
-			fansDecreaseProportion = (int)((playerMangerInstance.fans_total * 15) / 100);
+			fansIncreaseProportion = playerMangerInstance.fans_total * 15 / 100;
 			money_proportion= (int)((playerMangerInstance.remainingMoney * 15f) / 100);
-			FansDecVal = 1500;
+			bonusMoney = 1500;
 			break;
 		case 3:
-			fansDecreaseProportion = (int)((playerMangerInstance.fans_total * 15) / 100);
+			fansIncreaseProportion = playerMangerInstance.fans_total * 15 / 100;
 			money_proportion= (int)((playerMangerInstance.remainingMoney * 15f) / 100);
-			FansDecVal = 1000;
+			bonusMoney = 1000;
 			break;
 		case 4:
-			fansDecreaseProportion = (int)((playerMangerInstance.fans_total * 15) / 100);
+			fansIncreaseProportion = playerMangerInstance.fans_total * 15 / 100;
 			money_proportion= (int)((playerMangerInstance.remainingMoney * 15f) / 100);
-			FansDecVal = 500;
+			bonusMoney = 500;
 			break;
 		case 5:
-			fansDecreaseProportion = (int)((playerMangerInstance.fans_total * 15) / 100);
+			fansIncreaseProportion = playerMangerInstance.fans_total * 15 / 100;
 			break;
 		case 6:
-			fansDecreaseProportion = (int)((playerMangerInstance.fans_total * 15) / 100);
+			fansIncreaseProportion = playerMangerInstance.fans_total * 15 / 100;
 			break;
 		case 7:
-			fansDecreaseProportion = (int)((playerMangerInstance.fans_total * 15) / 100);
+			fansIncreaseProportion = playerMangerInstance.fans_total * 15 / 100;
 			money_proportion = (int)((playerMangerInstance.remainingMoney * 15f) / 100);
 			break;
 		case 8:
-			fansDecreaseProportion = (int)((playerMangerInstance.fans_total * 15) / 100);
+			fansIncreaseProportion = playerMangerInstance.fans_total * 15 / 100;
 			money_proportion = (int)((playerMangerInstance.remainingMoney * 15f) / 100);
 			break;
 		}
-		playerMangerInstance.PlayerFans_Inc (fansDecreaseProportion);
-		playerMangerInstance.PlayerMoney_Inc(FansDecVal);
+		playerMangerInstance.PlayerFans_Inc (fansIncreaseProportion);
+		playerMangerInstance.PlayerMoney_Inc(bonusMoney);
 		playerMangerInstance.PlayerLoan_Inc(money_proportion);
 		gameMangerInstance.playerGuiupdatedetails.GUIUpdate ();
 		foreach (var item in gameMangerInstance.gameScreenPanel) {
