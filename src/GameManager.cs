@@ -573,13 +573,11 @@ public class GameManager : MonoBehaviour
 		// is the gain, not the new total.
 		if(daysLeftToMusicRelease==1 || daysLeftToMusicRelease==2)
 		{
-			int activeFans =playerMangerInstance.fans_total; 
-			int gainFanPercent=activeFans*150/100;/*150%*/
-			return gainFanPercent;
+			return playerMangerInstance.fans_total*150/100;/*150%*/
 		}
 		return 0;
 	}
-	/*221 - network*/
+	/*network*/
 	public bool NetworkConditions_Method()
 	{
 		// While isAbleToNetwork is false, the funds check runs after the cooldown check and
@@ -623,9 +621,7 @@ public class GameManager : MonoBehaviour
 		// Pays out only while the countdown is at 1 or 2. 50% of 300 fans gives 150.
 		if(daysLeftforNetwork==1 || daysLeftforNetwork==2)
 		{
-			int activeFans =playerMangerInstance.fans_total; 
-			int gainFanPercent=activeFans*50/100;/*50%*/
-			return gainFanPercent;
+			return playerMangerInstance.fans_total*50/100;/*50%*/
 		}
 		return 0;
 	}
@@ -761,7 +757,7 @@ public class GameManager : MonoBehaviour
 			partyCounterInRow=0;
 		}
 	}
-	/* 284.TOO MUCH PARTY PITFALL*/
+	/*TOO MUCH PARTY PITFALL*/
 	public bool PartyTooMuch_PitFall()
 	{
 		bool isPartyPitFall=false;
@@ -806,7 +802,7 @@ public class GameManager : MonoBehaviour
 		}
 		return isPartyPitFall;
 	}
-	/*281-REHEARSE*/
+	/*REHEARSE*/
 	public bool CheckRehearseConditions()
 	{
 		bool isRehearseEnable = false;
@@ -835,7 +831,7 @@ public class GameManager : MonoBehaviour
 	}
 	
 	
-	/*173 - Sign Deal================================== */
+	/*Sign Deal================================== */
 	
 	public void CheckCondition_Publish()
 	{
@@ -904,7 +900,7 @@ public class GameManager : MonoBehaviour
 		
 		switch (i)
 		{
-		case 1:/*in golden rule folder*/
+		case 1:
 			Probabilty_Bonus_Pitfall_Logic_1();
 			break;
 		case 2:
@@ -956,7 +952,7 @@ public class GameManager : MonoBehaviour
     {
         /*pitfall */
         bool isPitFallScreenCanBeEnabled = false;
-        int gainMoney=0,gainFans=0,loanvalue;
+        int lostMoney=0,lostFans=0;
         /*Gameover -not included*/
 		switch (rand_ofAnyPitfall)
 		{
@@ -966,10 +962,10 @@ public class GameManager : MonoBehaviour
 				isPitFallScreenCanBeEnabled =true;
 				pitfall_guidetails.pitfall_heading.text="tastemaker blogs won't review your album";
 				pitfall_guidetails.pitfall_results.text="-5% money and fans";
-				gainFans =playerMangerInstance.fans_total*5/100;
-				gainMoney =(int)(playerMangerInstance.remainingMoney*5)/100;
-				playerMangerInstance.PlayerFans_Dec(gainFans);
-				playerMangerInstance.PlayerMoney_Dec(gainMoney);
+				lostFans =playerMangerInstance.fans_total*5/100;
+				lostMoney =(int)(playerMangerInstance.remainingMoney*5)/100;
+				playerMangerInstance.PlayerFans_Dec(lostFans);
+				playerMangerInstance.PlayerMoney_Dec(lostMoney);
 				/*calamity screen base image to cover all screen*/
 				go_bgActivity.GetComponent<Renderer>().enabled = true;
 				go_bgActivity.sprite =  bg_pitfall_black;
@@ -979,10 +975,10 @@ public class GameManager : MonoBehaviour
 			isPitFallScreenCanBeEnabled =true;
 			pitfall_guidetails.pitfall_heading.text="laptop crashed in middle of set";
 			pitfall_guidetails.pitfall_results.text="-10% money and fans";
-			gainFans =playerMangerInstance.fans_total*10/100;
-			gainMoney =(int)(playerMangerInstance.remainingMoney*10)/100;
-			playerMangerInstance.PlayerFans_Dec(gainFans);
-			playerMangerInstance.PlayerMoney_Dec(gainMoney);
+			lostFans =playerMangerInstance.fans_total*10/100;
+			lostMoney =(int)(playerMangerInstance.remainingMoney*10)/100;
+			playerMangerInstance.PlayerFans_Dec(lostFans);
+			playerMangerInstance.PlayerMoney_Dec(lostMoney);
 			/*calamity screen base image to cover all screen*/
 			go_bgActivity.GetComponent<Renderer>().enabled = true;
 			go_bgActivity.sprite =  bg_pitfall_black;
@@ -993,10 +989,10 @@ public class GameManager : MonoBehaviour
 				isPitFallScreenCanBeEnabled =true;
 				pitfall_guidetails.pitfall_heading.text="radio won't playlist your record";
 				pitfall_guidetails.pitfall_results.text="lose 10% money and fans";
-				gainFans =playerMangerInstance.fans_total*10/100;
-				gainMoney =(int)(playerMangerInstance.remainingMoney*10)/100;
-				playerMangerInstance.PlayerFans_Dec(gainFans);
-				playerMangerInstance.PlayerMoney_Dec(gainMoney);
+				lostFans =playerMangerInstance.fans_total*10/100;
+				lostMoney =(int)(playerMangerInstance.remainingMoney*10)/100;
+				playerMangerInstance.PlayerFans_Dec(lostFans);
+				playerMangerInstance.PlayerMoney_Dec(lostMoney);
 				/*calamity screen base image to cover all screen*/
 				go_bgActivity.GetComponent<Renderer>().enabled = true;
 				go_bgActivity.sprite =  bg_pitfall_black;
@@ -1006,10 +1002,10 @@ public class GameManager : MonoBehaviour
 			isPitFallScreenCanBeEnabled =true;
 			pitfall_guidetails.pitfall_heading.text="your agent is too busy with other people on the roster";
 			pitfall_guidetails.pitfall_results.text="lose 10% money and fans";
-			gainFans =playerMangerInstance.fans_total*10/100;
-			gainMoney =(int)(playerMangerInstance.remainingMoney*10)/100;
-			playerMangerInstance.PlayerFans_Dec(gainFans);
-			playerMangerInstance.PlayerMoney_Dec(gainMoney);
+			lostFans =playerMangerInstance.fans_total*10/100;
+			lostMoney =(int)(playerMangerInstance.remainingMoney*10)/100;
+			playerMangerInstance.PlayerFans_Dec(lostFans);
+			playerMangerInstance.PlayerMoney_Dec(lostMoney);
 			go_bgActivity.GetComponent<Renderer>().enabled = true;
 			go_bgActivity.sprite =  bg_pitfall_black;
 			break;
@@ -1017,10 +1013,10 @@ public class GameManager : MonoBehaviour
 			isPitFallScreenCanBeEnabled =true;
 			pitfall_guidetails.pitfall_heading.text="tour bus breaks down";
 			pitfall_guidetails.pitfall_results.text="miss gig, lose 10% fans and money";
-			gainFans =playerMangerInstance.fans_total*10/100;
-			gainMoney =(int)(playerMangerInstance.remainingMoney*10)/100;
-			playerMangerInstance.PlayerFans_Dec(gainFans);
-			playerMangerInstance.PlayerMoney_Dec(gainMoney);
+			lostFans =playerMangerInstance.fans_total*10/100;
+			lostMoney =(int)(playerMangerInstance.remainingMoney*10)/100;
+			playerMangerInstance.PlayerFans_Dec(lostFans);
+			playerMangerInstance.PlayerMoney_Dec(lostMoney);
 			go_bgActivity.GetComponent<Renderer>().enabled = true;
 			go_bgActivity.sprite =  bg_pitfall_black;
 			break;
@@ -1033,15 +1029,14 @@ public class GameManager : MonoBehaviour
 			randForTaxBill_Money_bill = 2;
 			if(randForTaxBill_Money_bill==1)
 				{
-				gainMoney =(int)(playerMangerInstance.remainingMoney*25)/100;
-				playerMangerInstance.PlayerMoney_Dec(gainMoney);
+				lostMoney =(int)(playerMangerInstance.remainingMoney*25)/100;
+				playerMangerInstance.PlayerMoney_Dec(lostMoney);
 				}
 
 			if(randForTaxBill_Money_bill==2)
 			{
 				// The tax penalty adds 100 to the bill amount instead of taking money now.
-				loanvalue=100;/*add 100 to bill amt*/
-				playerMangerInstance.PlayerBill_Inc(loanvalue);
+				playerMangerInstance.PlayerBill_Inc(100);/*add 100 to bill amt*/
 			}
 				/*calamity screen base image to cover all screen*/
 			go_bgActivity.GetComponent<Renderer>().enabled = true;
@@ -1051,8 +1046,8 @@ public class GameManager : MonoBehaviour
 			isPitFallScreenCanBeEnabled =true;
 			pitfall_guidetails.pitfall_heading.text="Someone tweets something bad about a gig";
 			pitfall_guidetails.pitfall_results.text="lose 10% fans";
-			gainFans =playerMangerInstance.fans_total*10/100;
-			playerMangerInstance.PlayerFans_Dec(gainFans);
+			lostFans =playerMangerInstance.fans_total*10/100;
+			playerMangerInstance.PlayerFans_Dec(lostFans);
 			/*calamity screen base image to cover all screen*/
 			go_bgActivity.GetComponent<Renderer>().enabled = true;
 			go_bgActivity.sprite =  bg_pitfall_black;
@@ -1063,8 +1058,8 @@ public class GameManager : MonoBehaviour
 				isPitFallScreenCanBeEnabled =true;
 				pitfall_guidetails.pitfall_heading.text="Record label delay release";
 				pitfall_guidetails.pitfall_results.text="lose 20% fans";
-				gainFans =playerMangerInstance.fans_total*20/100;
-				playerMangerInstance.PlayerFans_Dec(gainFans);
+				lostFans =playerMangerInstance.fans_total*20/100;
+				playerMangerInstance.PlayerFans_Dec(lostFans);
 				/*calamity screen base image to cover all screen*/
 				go_bgActivity.GetComponent<Renderer>().enabled = true;
 				go_bgActivity.sprite =  bg_pitfall_black;
@@ -1076,16 +1071,16 @@ public class GameManager : MonoBehaviour
 				isPitFallScreenCanBeEnabled =true;
 				pitfall_guidetails.pitfall_heading.text="publisher can't sync music";
 				pitfall_guidetails.pitfall_results.text="lose 20% fans";
-				gainFans =playerMangerInstance.fans_total*20/100;
-				playerMangerInstance.PlayerFans_Dec(gainFans);
+				lostFans =playerMangerInstance.fans_total*20/100;
+				playerMangerInstance.PlayerFans_Dec(lostFans);
 				go_bgActivity.GetComponent<Renderer>().enabled = true;
 				go_bgActivity.sprite =  bg_pitfall_black;
 			}
 			break;
 		case 10:
 			isPitFallScreenCanBeEnabled =true;
-			gainMoney =(int)(playerMangerInstance.remainingMoney*10)/100;
-			playerMangerInstance.PlayerMoney_Dec(gainMoney);
+			lostMoney =(int)(playerMangerInstance.remainingMoney*10)/100;
+			playerMangerInstance.PlayerMoney_Dec(lostMoney);
 			pitfall_guidetails.pitfall_heading.text="Someone stole some of your takings for the day";
 			pitfall_guidetails.pitfall_results.text="-10% of money";
 			go_bgActivity.GetComponent<Renderer>().enabled = true;
@@ -1408,9 +1403,9 @@ public class GameManager : MonoBehaviour
 	/// <summary>
 	/// Only "less_money_pitfall" is handled; any other key does nothing.
 	/// </summary>
-	public void GameOver_DueReason(string r)
+	public void GameOver_DueReason(string reason)
 	{
-		switch(r)
+		switch(reason)
 		{
 		case "less_money_pitfall":
 			foreach(GameObject element in gameScreenPanel)
@@ -1973,7 +1968,7 @@ public class GameManager : MonoBehaviour
     /// unloading, so the picture can be released, and only after that opens the unlocked venue
     /// through its button action.
     /// </summary>
-    IEnumerator WaitAnimtioncomplete(string v)
+    IEnumerator WaitAnimtioncomplete(string venueCode)
     {
         yield return new WaitForSeconds(3);
         _UnlockSprite.GetComponent<SpriteRenderer>().sprite = null;
@@ -1984,7 +1979,7 @@ public class GameManager : MonoBehaviour
         
         // Each code here must match a code in the seed string in Awake. A code with no case still
         // gets unlocked, but no venue opens afterwards.
-        switch(v)
+        switch(venueCode)
         {
             case "HS":
                 
