@@ -49,24 +49,24 @@ public class CoinMoveAnimation : MonoBehaviour {
 		yield return new WaitForSeconds(0.5f);
 		CanMoveCoin = true;
 	}
-	int s;
+	int score;
 	void MoveCoinToScore(){ 
 		transform.position =Vector3.Lerp (transform.position, Score_MoneyImage.position, Time.deltaTime*10.0f);
 		// Arrival triggers once the coin is within one unit of the score image's height.
 		if(Mathf.Abs(transform.position.y - Score_MoneyImage.transform.position.y) < 1){
 			Score_MoneyImage.GetComponent<Animation>().Play("ScoreAni");
-			s = int.Parse(coinCollectInstance.scoreText.text);
+			score = int.Parse(coinCollectInstance.scoreText.text);
 
 			// With the energy drink a coin is worth 30 points and 3 bar units instead of 10 and 1.
 			if(coinCollectInstance.isEnergyDink)
 			{	
 				
-				coinCollectInstance.scoreText.text = (s + 30).ToString();
+				coinCollectInstance.scoreText.text = (score + 30).ToString();
 				coinCollectInstance.slider.value +=3;
 			}
 			else
 			{
-				coinCollectInstance.scoreText.text = (s + 10).ToString();
+				coinCollectInstance.scoreText.text = (score + 10).ToString();
 				coinCollectInstance.slider.value ++;
 			}
 

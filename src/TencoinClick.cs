@@ -16,7 +16,6 @@ public class TencoinClick : MonoBehaviour {
         // Needs a CoinCollectScript on this object or one of its parents.
         coinCollectInstance = gameObject.GetComponentInParent<CoinCollectScript>();
 	}
-    int s, c;
     // Update is called once per frame
     void Update()
     {
